@@ -246,7 +246,7 @@ namespace autostartService
                 string content = File.ReadAllText(dbconf, Encoding.UTF8).Trim();
                 // The file holds DES ciphertext; trimming first drops the trailing newline an
                 // editor may add, which would otherwise break decryption.
-                content = DESEncrypt.Decrypt(content, "<des-key>");
+                content = DESEncrypt.Decrypt(content, "changeme");
                 return content;
             }
             else

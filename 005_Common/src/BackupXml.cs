@@ -813,9 +813,9 @@ namespace Common
                     // The three values are stored encrypted and decrypted before use. If any call
                     // throws, including reading InnerText of a missing day or time node, the empty
                     // catch leaves both documents as they were.
-                    string browser = DESEncrypt.Decrypt(nbrowser.InnerText, "YOUR_DES_KEY");
-                    string day = DESEncrypt.Decrypt(nday.InnerText, "YOUR_DES_KEY");
-                    string time = DESEncrypt.Decrypt(ntime.InnerText, "YOUR_DES_KEY");
+                    string browser = DESEncrypt.Decrypt(nbrowser.InnerText, "CHANGEME");
+                    string day = DESEncrypt.Decrypt(nday.InnerText, "CHANGEME");
+                    string time = DESEncrypt.Decrypt(ntime.InnerText, "CHANGEME");
 
                     // This changes only the in-memory document of this instance; it reaches disk
                     // when save runs.

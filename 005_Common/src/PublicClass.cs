@@ -387,11 +387,11 @@ namespace Common
                     if (!flag1)
                     {
                         Ping ping2 = new Ping();
-                        PingReply result1 = ping2.Send("10.120.100.110", 1000);
+                        PingReply result1 = ping2.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);
                         if (result1.Status == IPStatus.Success)
                         {
 
-                            flag = NetDownloadFile("http://10.120.100.110:8888/" + nameexe, path + "\\SoftMgr\\" + nameexe);
+                            flag = NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/" + nameexe, path + "\\SoftMgr\\" + nameexe);
                             if (!flag)
                             {
                                 DownloadFile("http://mirror.example/most/web/" + nameexe, path + "\\SoftMgr\\" + nameexe);
@@ -402,7 +402,7 @@ namespace Common
                         {
                             bool flag2 = false;
                             Ping ping = new Ping();
-                            PingReply result = ping.Send("203.0.113.2", 1000);
+                            PingReply result = ping.Send(System.Configuration.ConfigurationManager.AppSettings["pingIP"], 1000);
                             if (result.Status == IPStatus.Success)
                             {
                                 DownloadFile("http://mirror.example/most/web/" + nameexe, path + "\\SoftMgr\\" + nameexe);
@@ -462,11 +462,11 @@ namespace Common
                 if (!flag1)
                 {
                     Ping ping2 = new Ping();
-                    PingReply result1 = ping2.Send("10.120.100.110", 1000);
+                    PingReply result1 = ping2.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);
                     if (result1.Status == IPStatus.Success)
                     {
 
-                        flag = NetDownloadFile("http://10.120.100.110:8888/vc2012.exe", path + "\\SoftMgr\\web\\vc2012.exe");
+                        flag = NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/vc2012.exe", path + "\\SoftMgr\\web\\vc2012.exe");
                         if (!flag)
                         {
                             DownloadFile("http://mirror.example/most/web/vc2012.exe", path + "\\SoftMgr\\web\\vc2012.exe");
@@ -476,7 +476,7 @@ namespace Common
                     {
                         bool flag2 = false;
                         Ping ping = new Ping();
-                        PingReply result = ping.Send("203.0.113.2", 1000);
+                        PingReply result = ping.Send(System.Configuration.ConfigurationManager.AppSettings["pingIP"], 1000);
                         if (result.Status == IPStatus.Success)
                         {
                             flag2 = NetDownloadFile("http://mirror.example/most/vc2012.exe", path + "\\SoftMgr\\web\\vc2012.exe");
@@ -535,11 +535,11 @@ namespace Common
                 if (!flag1)
                 {
                     Ping ping2 = new Ping();
-                    PingReply result1 = ping2.Send("10.120.100.110", 1000);
+                    PingReply result1 = ping2.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);
                     if (result1.Status == IPStatus.Success)
                     {
 
-                        flag = NetDownloadFile("http://10.120.100.110:8888/vc2012_x64.exe", path + "\\SoftMgr\\web\\vc2012_x64.exe");
+                        flag = NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/vc2012_x64.exe", path + "\\SoftMgr\\web\\vc2012_x64.exe");
                         if (!flag)
                         {
                             DownloadFile("http://mirror.example/most/web/vc2012_x64.exe", path + "\\SoftMgr\\web\\vc2012_x64.exe");
@@ -549,7 +549,7 @@ namespace Common
                     {
                         bool flag2 = false;
                         Ping ping = new Ping();
-                        PingReply result = ping.Send("203.0.113.2", 1000);
+                        PingReply result = ping.Send(System.Configuration.ConfigurationManager.AppSettings["pingIP"], 1000);
                         if (result.Status == IPStatus.Success)
                         {
                             flag2 = NetDownloadFile("http://mirror.example/most/vc2012_x64.exe", path + "\\SoftMgr\\web\\vc2012_x64.exe");
@@ -606,11 +606,11 @@ namespace Common
                 if (!flag1)
                 {
                     Ping ping2 = new Ping();
-                    PingReply result1 = ping2.Send("10.120.100.110", 1000);
+                    PingReply result1 = ping2.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);
                     if (result1.Status == IPStatus.Success)
                     {
 
-                        flag = NetDownloadFile("http://10.120.100.110:8888/vc2015.exe", path + "\\SoftMgr\\web\\vc2015.exe");
+                        flag = NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/vc2015.exe", path + "\\SoftMgr\\web\\vc2015.exe");
                         if (!flag)
                         {
                             DownloadFile("http://mirror.example/most/web/vc2015.exe", path + "\\SoftMgr\\web\\vc2015.exe");
@@ -620,7 +620,7 @@ namespace Common
                     {
                         bool flag2 = false;
                         Ping ping = new Ping();
-                        PingReply result = ping.Send("203.0.113.2", 1000);
+                        PingReply result = ping.Send(System.Configuration.ConfigurationManager.AppSettings["pingIP"], 1000);
                         if (result.Status == IPStatus.Success)
                         {
                             flag2 = NetDownloadFile("http://mirror.example/most/web/vc2015.exe", path + "\\SoftMgr\\web\\vc2015.exe");
@@ -679,11 +679,11 @@ namespace Common
                 if (!flag1)
                 {
                     Ping ping2 = new Ping();
-                    PingReply result1 = ping2.Send("10.120.100.110", 1000);
+                    PingReply result1 = ping2.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);
                     if (result1.Status == IPStatus.Success)
                     {
 
-                        flag = NetDownloadFile("http://10.120.100.110:8888/vc2015x86.exe", path + "\\SoftMgr\\web\\vc2015x86.exe");
+                        flag = NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/vc2015x86.exe", path + "\\SoftMgr\\web\\vc2015x86.exe");
                         if (!flag)
                         {
                             DownloadFile("http://mirror.example/most/web/vc2015x86.exe", path + "\\SoftMgr\\web\\vc2015x86.exe");
@@ -693,7 +693,7 @@ namespace Common
                     {
                         bool flag2 = false;
                         Ping ping = new Ping();
-                        PingReply result = ping.Send("203.0.113.2", 1000);
+                        PingReply result = ping.Send(System.Configuration.ConfigurationManager.AppSettings["pingIP"], 1000);
                         if (result.Status == IPStatus.Success)
                         {
                             flag2 = NetDownloadFile("http://mirror.example/most/vc2015x86.exe", path + "\\SoftMgr\\web\\vc2015x86.exe");
