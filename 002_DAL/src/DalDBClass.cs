@@ -149,7 +149,7 @@ namespace DAL
                 return false;
             }
         }
-        public static int ModifyDB(string dbname, string dbpath, string dbtype, string loginuser)
+        public static int ModifyDB(string dbname, string dbpath, string dbtype, string loginuser, string dbcreatedate = null)
         {
             string strSql = "update t_db set dbname=@dbname,dbpath=@dbpath,dbtype=@dbtype,uname=@uname where dbname = @dbname and dbtype=@dbtype";
             try
@@ -212,7 +212,7 @@ namespace DAL
         /// <param name="dbtype"></param>
         /// <param name="loginuser"></param>
         /// <returns></returns>
-        public static int AddDB(string dbname, string dbpath, string dbtype, string loginuser)
+        public static int AddDB(string dbname, string dbpath, string dbtype, string loginuser, string dbcreatedate = null)
         {
             Random rnd = PublicClass.rnd;
             int r = rnd.Next(1000, 9999);
@@ -904,7 +904,7 @@ namespace DAL
                     else
                     {
                         string host = "localhost";
-                        if (!chk) { host = "%"; }
+                        if (chk) { host = "%"; }
                         SetDBUserQX(rootpwd, db,user, host);
                     }
                     if (!chk)

@@ -114,7 +114,7 @@ namespace DAL
             return modelList;
         }
 
-        public static int AddFTP(string uname,string upwd,string upath,string uqx,string ftype,string loginuser)
+        public static int AddFTP(string uname,string upwd,string upath,string uqx,string ftype,string loginuser, string ftpcreatedate = null)
         {
             Random rnd = PublicClass.rnd;
             int index = rnd.Next(1000, 9999);
@@ -141,7 +141,7 @@ namespace DAL
             }
         }
 
-        public static int ModifyFTP(string uname, string upwd, string upath, string uqx, string ftype,string loginuser)
+        public static int ModifyFTP(string uname, string upwd, string upath, string uqx, string ftype,string loginuser, string ftpcreatedate = null)
         {
             string strSql = @"update t_ftp set ftppwd=@ftppwd,ftppath=@ftppath,ftpqx=@ftpqx,uname=@uname where ftpuser = @ftpuser and ftptype=@ftptype";
             try

@@ -9,7 +9,7 @@ namespace DAL
 {
     public class DalNewBackRuleClass
     {
-        public static int AddNewBackRule(string rulevalue, string ruletype, string backfre, string backtype, string backto, string backdate, string backtime)
+        public static int AddNewBackRule(string rulevalue, string ruletype, string backfre, string backtype, string backto, string backdate, string backtime, string nfspath = null)
         {
             Random rd = Common.PublicClass.rnd;
             int num = rd.Next(1000, 9999);
@@ -33,7 +33,7 @@ namespace DAL
             }
         }
 
-        public static int ModifyNewBackRule(string ruleid, string rulevalue, string backtype, string backfre, string backto, string backdate, string backtime)
+        public static int ModifyNewBackRule(string ruleid, string rulevalue, string backtype, string backfre, string backto, string backdate, string backtime, string nfspath = null)
         {
             string sql = "update t_newbackrule set "
                        + " rulevalue=@rulevalue, "

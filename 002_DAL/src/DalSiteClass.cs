@@ -371,7 +371,7 @@ as conf on site.id=conf.proid where ");
         //------------------------------------------------------------------------------------------
         public static int AddSite(string siteid, string sitename, string siteport, string sitedns, string sitednslist, string sitepath, string sitestate, string isicc,
         string iccs, string bucekt, string htapath, string closet, string ftptype, string ftppwd, string phpver, string uname, string ftpname, string txemail, string siteremarks,
-        string isopentx, string duedate, string defaultpage, string aspchk)
+        string isopentx, string duedate, string defaultpage, string aspchk, string nfspath = null)
         {
             // Uses the shared Random from PublicClass rather than a new instance. Next(1000, 9999)
             // excludes its upper bound, so mdnum ranges from 1000 to 9998.
@@ -430,7 +430,7 @@ duedate,defaultpage,aspchk
         //------------------------------------------------------------------------------------------
         public static int ModifySite(string siteid, string sitename, string siteport, string sitedns, string sitednslist, string sitepath, string sitestate, string isicc,
         string iccs, string bucekt, string htapath, string closet, string ftptype, string ftppwd, string phpver, string uname, string ftpname, string txemail, string siteremarks,
-        string isopentx, string duedate, string defaultpage, string aspchk)
+        string isopentx, string duedate, string defaultpage, string aspchk, string nfspath = null)
         {
            
 
@@ -625,7 +625,7 @@ where sitename = @sitename";
             }
         }
         //------------------------------------------------------------------------------------------
-        public static bool ModifySiteByFtp(string fname, string fpwd, string fpath)
+        public static bool ModifySiteByFtp(string fname, string fpwd, string fpath, string nfspath = null)
         {
             // Finds rows by ftpname and rewrites the password and site path on all of them.
             // ftpname is set to its own value, so the FTP account name itself never changes here.
@@ -1187,14 +1187,12 @@ where sitename = @sitename";
 
                     list.Add(model);
                 }
-                // Unlike DataTableToList, an empty result gives null rather than an empty list, so
-                // callers must check for null before iterating.
-                return list.Count > 0 ? list : null;
+                // An empty result gives an empty list, as DataTableToList does; callers read .Count.
+                return list;
             }
             catch (Exception)
             {
-                // Exceptions also become null, without being logged, and look the same as "no site
-                // uses this path".
+                // Exceptions become null, without being logged.
                 return null;
             }
         }

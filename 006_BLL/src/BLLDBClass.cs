@@ -542,7 +542,7 @@ namespace BLL
         /// <returns></returns>
         public static bool DeleteDBUser(string dbuser,string dbtype)
         {
-            return DalDBClass.DeleteDBUser(dbuser, dbtype);
+            return DalDBClass.DeleteByDBUName(dbuser, dbtype);
         }
         /// <summary>
         /// 删除数据库

@@ -18,7 +18,7 @@ namespace BLL
         /// <param name="backtime"></param>
         /// <param name="nfspath"></param>
         /// <returns></returns>
-        public static int AddNewBackRule(string rulevalue, string ruletype, string backfre, string backtype, string backto, string backdate, string backtime, string nfspath)
+        public static int AddNewBackRule(string rulevalue, string ruletype, string backfre, string backtype, string backto, string backdate, string backtime, string nfspath = null)
         {
             return DalNewBackRuleClass.AddNewBackRule(rulevalue, ruletype, backfre, backtype, backto, backdate, backtime, nfspath);
         }
@@ -34,7 +34,7 @@ namespace BLL
         /// <param name="backtime"></param>
         /// <param name="nfspath"></param>
         /// <returns></returns>
-        public static int ModifyNewBackRule(string ruleid, string rulevalue, string backtype, string backfre, string backto, string backdate, string backtime, string nfspath)
+        public static int ModifyNewBackRule(string ruleid, string rulevalue, string backtype, string backfre, string backto, string backdate, string backtime, string nfspath = null)
         {
             return DalNewBackRuleClass.ModifyNewBackRule(ruleid, rulevalue, backtype, backfre, backto, backdate, backtime, nfspath);
         }

@@ -185,7 +185,7 @@ namespace BLL
                return 0;
            }
        }
-       public static int AddSite(string siteid, string sitename, string siteport, string sitedns, string sitednslist, string sitepath, string sitestate, string isicc, string iccs, string bucekt, string htapath, string closet, string ftptype, string ftppwd, string phpver, string uname, string ftpname, string txemail, string siteremarks, string isopentx, string duedate, string defaultpage, string aspchk, string nfspath)
+       public static int AddSite(string siteid, string sitename, string siteport, string sitedns, string sitednslist, string sitepath, string sitestate, string isicc, string iccs, string bucekt, string htapath, string closet, string ftptype, string ftppwd, string phpver, string uname, string ftpname, string txemail, string siteremarks, string isopentx, string duedate, string defaultpage, string aspchk, string nfspath = null)
        {
            return DAL.DalSiteClass.AddSite(siteid,sitename, siteport, sitedns, sitednslist, sitepath, sitestate, isicc, iccs, bucekt, htapath, closet, ftptype, ftppwd, phpver, uname, ftpname, txemail, siteremarks, isopentx, duedate, defaultpage, aspchk, nfspath);
        }
