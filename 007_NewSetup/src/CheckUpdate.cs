@@ -49,7 +49,7 @@ namespace NewSetup
                         isSuccess = PublicClass.NetDownloadFile("http://download.example/servermanager/most/update/update.exe", Application.StartupPath + "\\update.exe");
                         if (!isSuccess)
                         {
-                            creatTest = PublicClass.NetDownloadFile("http://10.120.100.110:8888/update/update.exe", 2000, Application.StartupPath + "\\update.exe", null, null);
+                            creatTest = PublicClass.NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/update/update.exe", 2000, Application.StartupPath + "\\update.exe", null, null);
                             if (!creatTest)
                             {
                                 PublicClass.DownloadFile("http://update.example/most/update/update.exe", Application.StartupPath + "\\update.exe");

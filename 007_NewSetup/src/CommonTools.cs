@@ -22,7 +22,7 @@ namespace NewSetup
 {
     public partial class CommonTools : UserControl
     {
-        int IISVersionMajor = PublicClass.GetIISVersion().Value;
+        int IISVersionMajor = PublicClass.GetIISVersion() ?? 0;
         PublicClass pc = new PublicClass();
         public CommonTools()
         {
@@ -93,12 +93,12 @@ namespace NewSetup
              if (!flag1) //判断如果直接域名下载失败则用原来方法下载
              {
                  Ping pingHeadfish = new Ping();//headfish为固定IP
-                 PingReply pr = pingHeadfish.Send("10.120.100.110", 1000);//1000为毫秒数
+                 PingReply pr = pingHeadfish.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);//1000为毫秒数
                  WaitFormService.Show();
                  WaitFormService.SetText("正在下载....");
                  if (pr.Status == IPStatus.Success)
                  {
-                     flag = PublicClass.NetDownloadFile("http://10.120.100.110:8888/cleanup.bat", 3000, System.Windows.Forms.Application.StartupPath + "\\SoftMgr\\cleanup.bat", null, null);
+                     flag = PublicClass.NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/cleanup.bat", 3000, System.Windows.Forms.Application.StartupPath + "\\SoftMgr\\cleanup.bat", null, null);
                      if (!flag)
                      {
                          PublicClass.DownloadFile("http://mirror.example/most/cleanup.bat", System.Windows.Forms.Application.StartupPath + "\\SoftMgr\\cleanup.bat");
@@ -127,12 +127,12 @@ namespace NewSetup
              if (!flag1) //判断如果直接域名下载失败则用原来方法下载
              {
                  Ping pingHeadfish = new Ping();//headfish为固定IP
-                 PingReply pr = pingHeadfish.Send("10.120.100.110", 1000);//1000为毫秒数
+                 PingReply pr = pingHeadfish.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);//1000为毫秒数
                  WaitFormService.Show();
                  WaitFormService.SetText("正在下载....");
                  if (pr.Status == IPStatus.Success)
                  {
-                     flag = PublicClass.NetDownloadFile("http://10.120.100.110:8888/ProcessExplorer.exe", 3000, System.Windows.Forms.Application.StartupPath + "\\SoftMgr\\ProcessExplorer.exe", null, null);
+                     flag = PublicClass.NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/ProcessExplorer.exe", 3000, System.Windows.Forms.Application.StartupPath + "\\SoftMgr\\ProcessExplorer.exe", null, null);
                      if (!flag)
                      {
                          PublicClass.DownloadFile("http://mirror.example/most/ProcessExplorer.exe", System.Windows.Forms.Application.StartupPath + "\\SoftMgr\\ProcessExplorer.exe");
@@ -165,12 +165,12 @@ namespace NewSetup
                      if (!flag1) //判断如果直接域名下载失败则用原来方法下载
                      {
                          Ping pingHeadfish = new Ping();//headfish为固定IP
-                         PingReply pr = pingHeadfish.Send("10.120.100.110", 1000);//1000为毫秒数
+                         PingReply pr = pingHeadfish.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);//1000为毫秒数
                          WaitFormService.Show();
                          WaitFormService.SetText("正在下载....");
                          if (pr.Status == IPStatus.Success)
                          {
-                             flag = PublicClass.NetDownloadFile("http://10.120.100.110:8888/ChangePasswordServer.msi", 3000, "C:\\Windows\\Temp\\ChangePasswordServer.msi", null, null);
+                             flag = PublicClass.NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/ChangePasswordServer.msi", 3000, "C:\\Windows\\Temp\\ChangePasswordServer.msi", null, null);
                              if (!flag)
                              {
                                  PublicClass.DownloadFile("http://mirror.example/most/ChangePasswordServer.msi", "C:\\Windows\\Temp\\ChangePasswordServer.msi");
@@ -216,10 +216,10 @@ namespace NewSetup
                          if (!flag1) //判断如果直接域名下载失败则用原来方法下载
                          {
                              Ping pingHeadfish = new Ping();//headfish为固定IP
-                             PingReply pr = pingHeadfish.Send("10.120.100.110", 1000);//1000为毫秒数
+                             PingReply pr = pingHeadfish.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);//1000为毫秒数
                              if (pr.Status == IPStatus.Success)
                              {
-                                 flag = PublicClass.NetDownloadFile("http://10.120.100.110:8888/vmtools_setup.exe", 3000, "C:\\Windows\\Temp\\vmtools_setup.exe", null, null);
+                                 flag = PublicClass.NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/vmtools_setup.exe", 3000, "C:\\Windows\\Temp\\vmtools_setup.exe", null, null);
                                  if (!flag)
                                  {
                                      PublicClass.DownloadFile("http://mirror.example/most/vmtools_setup.exe", "C:\\Windows\\Temp\\vmtools_setup.exe");
@@ -242,10 +242,10 @@ namespace NewSetup
                          if (!flag1) //判断如果直接域名下载失败则用原来方法下载
                          {
                              Ping pingHeadfish = new Ping();//headfish为固定IP
-                             PingReply pr = pingHeadfish.Send("10.120.100.110", 1000);//1000为毫秒数
+                             PingReply pr = pingHeadfish.Send(System.Configuration.ConfigurationManager.AppSettings["mirrorIP"], 1000);//1000为毫秒数
                              if (pr.Status == IPStatus.Success)
                              {
-                                 flag = PublicClass.NetDownloadFile("http://10.120.100.110:8888/vmtools_setup64.exe", 3000, "C:\\Windows\\Temp\\vmtools_setup64.exe", null, null);
+                                 flag = PublicClass.NetDownloadFile("http://" + System.Configuration.ConfigurationManager.AppSettings["mirrorIP"] + ":8888/vmtools_setup64.exe", 3000, "C:\\Windows\\Temp\\vmtools_setup64.exe", null, null);
                                  if (!flag)
                                  {
                                      PublicClass.DownloadFile("http://mirror.example/most/vmtools_setup64.exe", "C:\\Windows\\Temp\\vmtools_setup64.exe");

@@ -244,7 +244,7 @@ namespace NewSetup
                                 // example, "a,b,c.jpg,img/" passes fields[0]="a" and later builds
                                 // a URL ending "/img/c.jpg" from fields[3] followed by fields[2].
                                 fields = line.Split(new char[] { ',' });
-                                int uploadResult = CloudUtil.uploadFile(container, spKey, fields[0], fields[1], fields[2], fields[3], ref accesKey);
+                                int uploadResult = CloudUtil.uploadFile(container, spKey, fields[0], fields[1], fields[2], fields[3], out accesKey);
                                 // A result of 0 means the upload succeeded. Any other value keeps
                                 // the line for a later retry.
                                 if (uploadResult == 0)

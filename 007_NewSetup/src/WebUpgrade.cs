@@ -4,6 +4,7 @@ using System.DirectoryServices;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using System.Configuration;
 
 namespace NewSetup
 {
@@ -90,10 +91,10 @@ namespace NewSetup
                     {
 
                         System.Net.NetworkInformation.Ping ping1 = new System.Net.NetworkInformation.Ping();
-                        System.Net.NetworkInformation.PingReply pr1 = ping1.Send("10.120.100.110", 1000);
+                        System.Net.NetworkInformation.PingReply pr1 = ping1.Send(ConfigurationManager.AppSettings["mirrorIP"], 1000);
                         if (pr1.Status == System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            tt = PublicClass.NetDownloadFile("http://10.120.100.110:8888/ServerHelper.zip", site);
+                            tt = PublicClass.NetDownloadFile("http://" + ConfigurationManager.AppSettings["mirrorIP"] + ":8888/ServerHelper.zip", site);
                             if (tt == false)
                             {
                                 PublicClass.DownloadFile("http://mirror.example/most/web/ServerHelper.zip", site);
@@ -105,7 +106,7 @@ namespace NewSetup
                             t1 = PublicClass.NetDownloadFile("http://mirror.example/most/web/ServerHelper.zip", site);
                             if (t1 == false)
                             {
-                                PublicClass.DownloadFile("http://203.0.113.10/manager/ServerHelper.zip", site);
+                                PublicClass.DownloadFile("http://" + ConfigurationManager.AppSettings["managerIP"] + "/manager/ServerHelper.zip", site);
                             }
 
                         }
