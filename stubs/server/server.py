@@ -1,7 +1,8 @@
 #!/usr/bin/env python3
 """Stand-in for the maker's servers the panel names by host: the cloud storage API and account
-sign-in at http://cloudstore.example (requests and replies in PROTOCOL.md beside this file), the
-public object URLs of its buckets, and the update server and download mirrors (update.example,
+sign-in at http://cloudstore.example (requests and replies in PROTOCOL.md beside this file), its
+certificate service (sslApply/sslDownload, the issued zips at /ssl/<order>.zip), the public object URLs
+of its buckets, and the update server and download mirrors (update.example,
 servermanager.example, mirror.example, download.example, updates.example, and the mirror address
 setting, 127.0.0.1), whose files are served from files/<host>/<path>.
 
@@ -11,14 +12,14 @@ mirror's own port, so http://127.0.0.1:8888/... from the mirror address setting 
 Env: STUB_DATA (storage folder), STUB_AK/STUB_SK (the accepted key pair), STUB_USER/STUB_PASSWORD
 (the cloud account that signs in), STUB_QUOTA (bytes the account may store).
 """
-import hashlib, json, os, re, shutil, sys, tempfile
+import hashlib, json, os, re, shutil, subprocess, sys, tempfile, time, uuid, zipfile
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, parse_qs, unquote
 
 HERE = os.path.dirname(os.path.abspath(__file__))
 FILES = os.path.join(HERE, "files")
 DATA = os.environ.get("STUB_DATA") or os.path.join(tempfile.gettempdir(), "cloudstore-stub")
-BUCKETS, META = os.path.join(DATA, "buckets"), os.path.join(DATA, "meta")
+BUCKETS, META, SSL = os.path.join(DATA, "buckets"), os.path.join(DATA, "meta"), os.path.join(DATA, "ssl")
 AK, SK = os.environ.get("STUB_AK", "stub-ak"), os.environ.get("STUB_SK", "stub-sk")
 USER, PASSWORD = os.environ.get("STUB_USER", "stub"), os.environ.get("STUB_PASSWORD", "stub")
 QUOTA = int(os.environ.get("STUB_QUOTA", str(100 * 1024 * 1024)))
@@ -100,6 +101,45 @@ def resolve(host, path, any_host):
     if (any_host or host.endswith("." + HOST)) and first == label and meta(label):
         return os.path.join(BUCKETS, label, rest)
     return None
+
+
+def ssl(action, q):
+    """Certificate service request: sslApply records an order (order number -> domain) in ssl/<ddh>.json;
+    sslDownload issues a fresh self-signed key and certificate for the order's domain as ssl/<ddh>.zip."""
+    keys(q)
+    if action == "sslApply":
+        domain = q.get("domain", "").strip().lower()
+        if not re.match(r"^[a-z0-9*][a-z0-9.-]*$", domain):
+            raise Fail("域名无效")
+        ddh = time.strftime("%Y%m%d%H%M%S") + uuid.uuid4().hex[:6]
+        with open(os.path.join(SSL, ddh + ".json"), "w", encoding="utf-8") as f:
+            json.dump({"domain": domain}, f)
+        return {"ddh": ddh, "entry": "DV", "context": "证书订单已提交", "Msg": "申请成功"}
+    ddh = q.get("ddh", "")
+    try:
+        with open(os.path.join(SSL, clean(ddh) + ".json"), encoding="utf-8") as f:
+            domain = json.load(f)["domain"]
+    except (OSError, ValueError):
+        raise Fail("订单不存在")
+    work = tempfile.mkdtemp()
+    key, crt = os.path.join(work, "k.pem"), os.path.join(work, "c.pem")
+    if shutil.which("openssl"):
+        subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "365", "-subj",
+                        "/CN=" + domain, "-keyout", key, "-out", crt], check=True, capture_output=True)
+    else:
+        for path, kind in ((key, "PRIVATE KEY"), (crt, "CERTIFICATE")):
+            with open(path, "w") as f:
+                f.write("-----BEGIN %s-----\nstand-in material for %s, not a real %s\n-----END %s-----\n"
+                        % (kind, domain, kind.lower(), kind))
+    with zipfile.ZipFile(os.path.join(SSL, ddh + ".zip"), "w") as z:
+        z.write(key, domain + ".key")
+        z.write(crt, domain + ".crt")
+        z.write(crt, domain + "-ca-bundle.crt")
+    shutil.rmtree(work)
+    now = time.time()
+    return {"URL": "http://%s/ssl/%s.zip" % (HOST, ddh), "Password": uuid.uuid4().hex[:8], "Msg": "",
+            "StartTime": time.strftime("%Y-%m-%d %H:%M:%S", time.localtime(now)),
+            "EndTime": time.strftime("%Y-%m-%d %H:%M:%S", time.localtime(now + 365 * 86400))}
 
 
 def api(action, q, body):
@@ -201,7 +241,12 @@ class Handler(BaseHTTPRequestHandler):
             if host == HOST and path.startswith("/api/"):
                 try:
                     action = path[5:]
-                    if action == "refresh":
+                    if action in ("sslApply", "sslDownload"):
+                        try:
+                            reply = {"code": 0, "message": "", "result": ssl(action, q)}
+                        except Fail as e:
+                            reply = {"code": 1, "message": str(e)}
+                    elif action == "refresh":
                         t = urlsplit(q.get("url", ""))
                         found = resolve((t.hostname or "").lower(), unquote(t.path), True)
                         if not found or not os.path.isfile(found):
@@ -218,7 +263,9 @@ class Handler(BaseHTTPRequestHandler):
                 line = json.dumps(reply, ensure_ascii=False, separators=(",", ":")) + "\n"
                 return self.send(200, line.encode("utf-8"))
             found = resolve(host, path, False)
-            if found is None:
+            if host == HOST and path.startswith("/ssl/"):
+                found = os.path.join(SSL, clean(path[5:]))
+            elif found is None:
                 found = os.path.join(FILES, host, clean(path))
             if os.path.isfile(found):
                 with open(found, "rb") as f:
@@ -234,6 +281,7 @@ def main():
     port = int(sys.argv[1] if len(sys.argv) > 1 else os.environ.get("STUB_PORT", "8888"))
     os.makedirs(BUCKETS, exist_ok=True)
     os.makedirs(META, exist_ok=True)
+    os.makedirs(SSL, exist_ok=True)
     server = ThreadingHTTPServer(("127.0.0.1", port), Handler)
     print("stub server on 127.0.0.1:%d, data in %s" % (port, DATA), flush=True)
     server.serve_forever()
