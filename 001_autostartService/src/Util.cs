@@ -17,10 +17,10 @@ namespace autostartService
                 string path = AppDomain.CurrentDomain.BaseDirectory;
                 // Nothing is logged unless a "log" folder already exists beside the service; it is
                 // never created here.
-                if (Directory.Exists(path + "log"))
+                if (Directory.Exists(Path.Combine(path, "log")))
                 {
                     // One file per day, e.g. log\2024-01-05.log.
-                    string fileName = string.Format(@"{0}\{1}.log", path + "log", DateTime.Now.ToString("yyyy-MM-dd"));
+                    string fileName = string.Format(@"{0}\{1}.log", Path.Combine(path, "log"), DateTime.Now.ToString("yyyy-MM-dd"));
 
                     // 创建文件流
                     FileStream fs = new FileStream(fileName, FileMode.Append);
