@@ -286,7 +286,7 @@ namespace ImageCloudService
                 {
                     // Folder paths are sent to the cloud with forward slashes: "a\b" becomes name
                     // "a/b" with parent "a".
-                    string fullname = e.Name.Replace("\\", "/");
+                    string fullname = Path.Combine(conf.wPath, e.Name).Replace("\\", "/");
 
                     string parentfolder = string.Empty;
                     if (fullname.Contains("/"))
@@ -416,7 +416,7 @@ namespace ImageCloudService
                 if (folderInfo == null) return;
                 FileSystemEventArgs new_e = (FileSystemEventArgs)e;
                 string fullname = new_e.Name.Replace("\\", "/");
-                string parentfolder = string.Empty;
+                string parentfolder = conf.wPath.Replace("\\", "/");
                 if (fullname.Contains("/"))
                 {
                     int index = fullname.LastIndexOf('/');
@@ -654,7 +654,7 @@ namespace ImageCloudService
                 }
                 // Only the bare old and new names are passed; a file rename within a watched
                 // folder keeps the same cloud folder.
-                bool err = CloudUtil.fileRename(Default.ACCESSKEY, Default.SECRETKEY, conf.BucketName, parentfolder, old_Name, fullname);
+                bool err = CloudUtil.fileRename(Default.ACCESSKEY, Default.SECRETKEY, conf.BucketName, Path.Combine(conf.wPath, parentfolder).Replace("\\", "/"), old_Name, fullname);
                 if (err)
                 {
                     // The new name is recorded with its current write time, so the next full sync
@@ -697,9 +697,7 @@ namespace ImageCloudService
                     int index = old_Name.LastIndexOf('/');
                     old_Name = old_Name.Substring(index + 1);
                 }
-                // The arguments are passed in a different order from the file rename call in
-                // onrename.
-                bool err = CloudUtil.fileRename(Default.ACCESSKEY, Default.SECRETKEY, conf.BucketName, old_Name, fullname, parentfolder);
+                bool err = CloudUtil.fileRename(Default.ACCESSKEY, Default.SECRETKEY, conf.BucketName, Path.Combine(conf.wPath, parentfolder).Replace("\\", "/"), old_Name, fullname);
                 if (!err)
                 {
                     Util.log(string.Format("云端重命名失败:{0}", new_e.FullPath));

@@ -241,8 +241,8 @@ namespace NewSetup
                             if (!string.IsNullOrEmpty(line))
                             {
                                 // Each non-empty line needs at least four comma fields. For
-                                // example, "a,b,c.jpg,img/" passes fields[0]="a" and later builds
-                                // a URL ending "/img/c.jpg" from fields[3] followed by fields[2].
+                                // example, "a,b,c.jpg,img" passes fields[0]="a" and later builds
+                                // a URL ending "/img/c.jpg" from fields[3] joined with fields[2].
                                 fields = line.Split(new char[] { ',' });
                                 int uploadResult = CloudUtil.uploadFile(container, spKey, fields[0], fields[1], fields[2], fields[3], out accesKey);
                                 // A result of 0 means the upload succeeded. Any other value keeps
@@ -259,11 +259,11 @@ namespace NewSetup
                                         // path segment.
                                         if (domain != null)
                                         {
-                                            url = string.Format("http://{0}/{1}{2}", domain, fields[3], fields[2]);
+                                            url = string.Format("http://{0}/{1}", domain, Path.Combine(fields[3], fields[2]).Replace("\\", "/"));
                                         }
                                         else
                                         {
-                                            url = string.Format("http://{0}.kuaiyunds.com/{0}/{1}{2}", fields[0], fields[3], fields[2]);
+                                            url = string.Format("http://{0}.kuaiyunds.com/{0}/{1}", fields[0], Path.Combine(fields[3], fields[2]).Replace("\\", "/"));
                                         }
                                         string refreshResult = Common.CloudUtil.refreshUrl(url);
                                         // Success is judged only by a substring of the reply text.
