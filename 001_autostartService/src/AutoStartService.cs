@@ -14,7 +14,6 @@ namespace autostartService
     /// </summary>
     public class AutoStartService : ServiceBase
     {
-        static readonly string[] weeks = { "周日", "周一", "周二", "周三", "周四", "周五", "周六" };
         System.Timers.Timer timer;
         List<T_NewBackRule> rules = new List<T_NewBackRule>();
         /// <summary>
@@ -75,7 +74,7 @@ namespace autostartService
                 case "0":
                     return true;
                 case "1":
-                    return rule.backdate == weeks[(int)now.DayOfWeek];
+                    return rule.backdate == new BackupXml().Week(now.DayOfWeek.ToString());
                 case "2":
                     return rule.backdate == now.Day + "日";
             }

@@ -27,7 +27,7 @@ namespace DAL
             try
             {
                 //域名每行一个，去重
-                List<string> dns = (ym ?? "").Replace("\r\n", "\n").Split('\n', ',').Select(d => d.Trim()).Where(d => d != "").Distinct().ToList();
+                List<string> dns = PublicClass.GetString((ym ?? "").Split('\r', '\n', ',')).ToList();
                 string bindip = ip == "localhost" ? "" : ip;
                 bool usephp = !string.IsNullOrEmpty(php) && php != "不使用PHP";
                 string phpcgi = PublicClass.getDisk().Substring(0, 1) + ":\\webroot\\zzidcconf\\php\\" + php + "\\php-cgi.exe";
@@ -144,7 +144,6 @@ namespace DAL
                     }
                     PublicClass.addDefaultDocument(name, defaultpage);
                     PublicClass.ModifySitePJ(name, pool, upwd);
-                    PublicClass.ModappBS(pool, name, upwd);
                     if (pwdchange)
                     {
                         PublicClass.SetAnonymousUser(name, name, pwd);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using Microsoft.Win32;
+using Common;
 
 namespace ImageCloudService
 {
@@ -17,24 +17,12 @@ namespace ImageCloudService
     /// </summary>
     public static class Util
     {
-        static readonly object logLock = new object();
-
         /// <summary>
-        /// 输出日志到log\yyyy-MM-dd.log
+        /// 输出日志到log\yyyy-MM-dd.log（与面板共用PublicClass.log）
         /// </summary>
         public static void log(string message)
         {
-            try
-            {
-                lock (logLock)
-                {
-                    Directory.CreateDirectory(Default.LOGPATH);
-                    File.AppendAllText(Path.Combine(Default.LOGPATH, DateTime.Now.ToString("yyyy-MM-dd") + ".log"),
-                        string.Format("[{0}] {1}\r\n", DateTime.Now.ToString("HH:mm:ss"), message));
-                }
-            }
-            catch
-            { }
+            PublicClass.log(message);
         }
 
         /// <summary>
@@ -158,7 +146,7 @@ namespace ImageCloudService
                 File.WriteAllText(Path.Combine(folder, ".htaccess"), string.Format(
                     "RewriteEngine On\r\nRewriteRule \\.(?:{0})$ http://{1}%{{REQUEST_URI}} [NC,R=302,L]\r\n", Default.ETCS, target));
                 string webconfig = Path.Combine(folder, "web.config");
-                if (iisVersion() >= 7 && !File.Exists(webconfig))
+                if (PublicClass.GetIISVersion() >= 7 && !File.Exists(webconfig))
                 {
                     StringBuilder sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n<configuration>\r\n  <system.webServer>\r\n");
                     sb.Append("    <httpRedirect enabled=\"true\" exactDestination=\"true\" httpResponseStatus=\"Found\">\r\n");
@@ -194,19 +182,6 @@ namespace ImageCloudService
             catch (Exception ex)
             {
                 log("取消重定向异常：" + ex.Message);
-            }
-        }
-
-        static int iisVersion()
-        {
-            try
-            {
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey("software\\microsoft\\inetstp");
-                return rk == null ? -1 : Convert.ToInt32(rk.GetValue("majorversion", -1));
-            }
-            catch
-            {
-                return -1;
             }
         }
     }

@@ -72,14 +72,7 @@ namespace Common
         /// </summary>
         public static void restartApache()
         {
-            try
-            {
-                PublicClass.Cmd(new string[] { "net stop Apache2.4", "net start Apache2.4" });
-            }
-            catch (Exception ex)
-            {
-                PublicClass.log("重启Apache异常：" + ex.Message);
-            }
+            PublicClass.Cmd(new string[] { "net stop Apache2.4", "net start Apache2.4" });
         }
 
         static void WriteConf(string filename, string address, string sitename, string sitepath, string ym,

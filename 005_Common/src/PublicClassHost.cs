@@ -364,7 +364,7 @@ namespace Common
             }
         }
 
-        // 修改站点的应用程序池：站点所有应用改用名为 poolName 的池（不存在则创建），并以该账户运行
+        // 修改站点的应用程序池：站点所有应用改用名为 poolName 的池（不存在则创建），池以站点账户（站点名）运行
         public static void ModifySitePJ(string siteName, string poolName, string pwd)
         {
             using (ServerManager sm = new ServerManager())
@@ -383,7 +383,7 @@ namespace Common
                 }
                 sm.CommitChanges();
             }
-            ModappBS(poolName, poolName, pwd);
+            ModappBS(poolName, siteName, pwd);
         }
 
         // 修改应用程序池标识为指定账户
@@ -891,17 +891,7 @@ namespace Common
         {
             foreach (string file in Directory.GetFiles(currentDir))
             {
-                ZipEntry entry = new ZipEntry(ZipEntry.CleanName(file.Substring(rootDir.Length).TrimStart('\\', '/')));
-                entry.DateTime = File.GetLastWriteTime(file);
-                s.PutNextEntry(entry);
-                using (FileStream fs = File.OpenRead(file))
-                {
-                    int n;
-                    while ((n = fs.Read(buffer, 0, buffer.Length)) > 0)
-                    {
-                        s.Write(buffer, 0, n);
-                    }
-                }
+                ZipClass.AddFile(s, file, file.Substring(rootDir.Length).TrimStart('\\', '/'), buffer);
             }
             foreach (string dir in Directory.GetDirectories(currentDir))
             {

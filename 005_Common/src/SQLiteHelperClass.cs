@@ -43,9 +43,7 @@ namespace Common
             using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
             {
                 cmd.Parameters.AddRange(parameters);
-                int rows = cmd.ExecuteNonQuery();
-                cmd.Parameters.Clear();
-                return rows;
+                return cmd.ExecuteNonQuery();
             }
         }
 
@@ -61,7 +59,6 @@ namespace Common
                 cmd.Parameters.AddRange(parameters);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
-                cmd.Parameters.Clear();
                 return dt;
             }
         }

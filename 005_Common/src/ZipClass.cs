@@ -54,7 +54,7 @@ namespace Common
             }
         }
 
-        static void AddFile(ZipOutputStream s, string file, string name, byte[] buffer)
+        internal static void AddFile(ZipOutputStream s, string file, string name, byte[] buffer)
         {
             ZipEntry entry = new ZipEntry(ZipEntry.CleanName(name));
             entry.DateTime = File.GetLastWriteTime(file);

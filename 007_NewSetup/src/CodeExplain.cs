@@ -1,62 +1,13 @@
 /*
- * Explains what the mail authorisation code asked for by the mail template is; 确定 and X close it.
- * The borderless window is dragged by its title panel.
+ * Explains what the mail authorisation code asked for by the mail template is, in a ShowMsg.
  */
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace NewSetup
 {
-    public partial class CodeExplain : Form
+    public class CodeExplain : ShowMsg
     {
-        private Point mouseOff;
-        private bool leftFlag;
-
         public CodeExplain()
+            : base("授权码是邮箱为第三方客户端登录SMTP服务提供的专用密码，不是邮箱的登录密码。\r\n\r\n获取方法：登录邮箱网页版，在“设置”中开启POP3/SMTP服务，按提示验证后即可生成授权码，把它填写到“发件人邮箱密码”中。未开启SMTP服务的邮箱无法发送到期提醒邮件。", "什么是授权码？", false, false)
         {
-            InitializeComponent();
         }
-
-        private void btnclose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void btnclose_MouseMove(object sender, MouseEventArgs e)
-        {
-            btnclose.ForeColor = Color.White;
-        }
-
-        private void btnclose_MouseLeave(object sender, EventArgs e)
-        {
-            btnclose.ForeColor = Color.FromArgb(0, 155, 234);
-        }
-
-        #region 窗体移动
-        private void panel1_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                mouseOff = new Point(-e.X, -e.Y);
-                leftFlag = true;
-            }
-        }
-
-        private void panel1_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (leftFlag)
-            {
-                Point mouseSet = Control.MousePosition;
-                mouseSet.Offset(mouseOff.X, mouseOff.Y);
-                Location = mouseSet;
-            }
-        }
-
-        private void panel1_MouseUp(object sender, MouseEventArgs e)
-        {
-            leftFlag = false;
-        }
-        #endregion
     }
 }

@@ -13,8 +13,6 @@ namespace NewSetup
 /// </summary>
     public partial class DbLeft : UserControl
     {
-        System.Drawing.Color menucolor = System.Drawing.Color.FromArgb(244, 246, 252);
-        System.Drawing.Color hovercolor = System.Drawing.Color.FromArgb(229, 234, 248);
         public DbLeft()
         {
             InitializeComponent();
@@ -25,41 +23,19 @@ namespace NewSetup
             btnmysql_Click(btnmysql, e);
         }
 
-        /// <summary>
-        /// Marks the chosen page button and puts its page into Panel2.
-        /// </summary>
-        private void showpage(Button btn, Func<Control> page)
-        {
-            try
-            {
-                btnmysql.BackColor = menucolor;
-                btnmssql.BackColor = menucolor;
-                btnmysqldb.BackColor = menucolor;
-                btn.BackColor = hovercolor;
-                Control p = page();
-                p.Dock = DockStyle.Fill;
-                ((MainForm)this.TopLevelControl).splitContainer1.Panel2.Controls.Clear();
-                ((MainForm)this.TopLevelControl).splitContainer1.Panel2.Controls.Add(p);
-            }
-            catch (Exception ex)
-            {
-                Common.PublicClass.log("加载异常" + ex.Message.ToString());
-            }
-        }
-
         private void btnmysql_Click(object sender, EventArgs e)
         {
-            showpage(btnmysql, () => new MySQL());
+            MainForm.ShowPage(this, btnmysql, () => new MySQL());
         }
 
         private void btnmssql_Click(object sender, EventArgs e)
         {
-            showpage(btnmssql, () => new SQLServer());
+            MainForm.ShowPage(this, btnmssql, () => new SQLServer());
         }
 
         private void btnmysqldb_Click(object sender, EventArgs e)
         {
-            showpage(btnmysqldb, () => new MySQLDbList());
+            MainForm.ShowPage(this, btnmysqldb, () => new MySQLDbList());
         }
     }
 }

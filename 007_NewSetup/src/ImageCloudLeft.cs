@@ -12,8 +12,6 @@ namespace NewSetup
 /// </summary>
     public partial class ImageCloudLeft : UserControl
     {
-        System.Drawing.Color menucolor = System.Drawing.Color.FromArgb(244, 246, 252);
-        System.Drawing.Color hovercolor = System.Drawing.Color.FromArgb(229, 234, 248);
         public ImageCloudLeft()
         {
             InitializeComponent();
@@ -24,35 +22,14 @@ namespace NewSetup
             btnimglist_Click(btnimglist, e);
         }
 
-        /// <summary>
-        /// Marks the chosen page button and puts its page into Panel2.
-        /// </summary>
-        private void showpage(Button btn, Func<Control> page)
-        {
-            try
-            {
-                btnimglist.BackColor = menucolor;
-                btnrefresh.BackColor = menucolor;
-                btn.BackColor = hovercolor;
-                Control p = page();
-                p.Dock = DockStyle.Fill;
-                ((MainForm)this.TopLevelControl).splitContainer1.Panel2.Controls.Clear();
-                ((MainForm)this.TopLevelControl).splitContainer1.Panel2.Controls.Add(p);
-            }
-            catch (Exception ex)
-            {
-                Common.PublicClass.log("加载异常" + ex.Message.ToString());
-            }
-        }
-
         private void btnimglist_Click(object sender, EventArgs e)
         {
-            showpage(btnimglist, () => new ImgCloud());
+            MainForm.ShowPage(this, btnimglist, () => new ImgCloud());
         }
 
         private void btnrefresh_Click(object sender, EventArgs e)
         {
-            showpage(btnrefresh, () => new RefreshCloud());
+            MainForm.ShowPage(this, btnrefresh, () => new RefreshCloud());
         }
     }
 }

@@ -10,7 +10,6 @@ using Common;
 using System;
 using System.Drawing;
 using System.IO;
-using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -68,12 +67,8 @@ namespace NewSetup
                 if (url != "")
                 {
                     string dir = AppDomain.CurrentDomain.BaseDirectory + "Backup";
-                    Directory.CreateDirectory(dir);
-                    string zip = Path.Combine(dir, file);
-                    using (WebClient wc = new WebClient())
-                    {
-                        wc.DownloadFile(url, zip);
-                    }
+                    string zip = dir + "\\" + file;
+                    PublicClass.NetDownloadFile(url, zip);
                     ZipClass.UnZip(zip, dir);
                     File.Delete(zip);
                     sql = Path.Combine(dir, Path.GetFileNameWithoutExtension(file) + ".sql");

@@ -15,18 +15,14 @@ namespace NewSetup
 {
     public partial class IpRestriction : Form
     {
-        public string sid;
         public string sname;
-        public string spath;
         private Point mouseOff;
         private bool leftFlag;
 
         public IpRestriction(string siteid, string sitename, string sitepath)
         {
             InitializeComponent();
-            sid = siteid;
             sname = sitename;
-            spath = sitepath;
             labtitle.Text = "IP访问限制：" + sitename;
         }
 

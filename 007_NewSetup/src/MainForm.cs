@@ -30,6 +30,29 @@ namespace NewSetup
         }
 
         /// <summary>
+        /// For the left menus: marks the chosen button of the menu with the hover colour (the others
+        /// with the menu colour) and puts its page into Panel2.
+        /// </summary>
+        public static void ShowPage(Control menu, Button btn, Func<Control> page)
+        {
+            try
+            {
+                foreach (Control c in menu.Controls)
+                {
+                    c.BackColor = c == btn ? System.Drawing.Color.FromArgb(229, 234, 248) : System.Drawing.Color.FromArgb(244, 246, 252);
+                }
+                Control p = page();
+                p.Dock = DockStyle.Fill;
+                ((MainForm)menu.TopLevelControl).splitContainer1.Panel2.Controls.Clear();
+                ((MainForm)menu.TopLevelControl).splitContainer1.Panel2.Controls.Add(p);
+            }
+            catch (Exception ex)
+            {
+                PublicClass.log("加载异常" + ex.Message.ToString());
+            }
+        }
+
+        /// <summary>
         /// First-run import: adds to t_site every site of the server that it does not hold yet, the
         /// way the site sync adds new ones. Touches no control, so it may run on a worker thread.
         /// </summary>

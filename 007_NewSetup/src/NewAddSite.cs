@@ -102,8 +102,7 @@ namespace NewSetup
                     PublicClass.Cmd(new[] { "net stop " + sername, "net start " + sername });
                     return null;
                 }
-                string root = selectnginxconf(serpath);
-                path = path == "" ? (root == "html" ? serpath + "\\html" : root) + "\\" + name : path;
+                path = path == "" ? nginxsitepath(serpath, name) : path;
                 port = port == "" ? selectnginxport(serpath) : port;
                 Directory.CreateDirectory(path);
                 crtnginxconf(serpath, name, path, port, dns);
@@ -145,6 +144,15 @@ namespace NewSetup
         }
 
         /// <summary>
+        /// 默认根目录（相对目录html在nginx目录下）中的同名目录
+        /// </summary>
+        private static string nginxsitepath(string ngpath, string name)
+        {
+            string root = selectnginxconf(ngpath);
+            return (root == "html" ? ngpath + "\\html" : root) + "\\" + name;
+        }
+
+        /// <summary>
         /// nginx.conf中默认站点的端口，读取失败返回"80"
         /// </summary>
         public static string selectnginxport(string ngpath)
@@ -171,8 +179,7 @@ namespace NewSetup
         {
             if (string.IsNullOrEmpty(sitepath))
             {
-                string root = selectnginxconf(ngpath);
-                sitepath = (root == "html" ? ngpath + "\\html" : root) + "\\" + sitename;
+                sitepath = nginxsitepath(ngpath, sitename);
             }
             if (string.IsNullOrEmpty(port))
             {

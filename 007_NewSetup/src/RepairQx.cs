@@ -1,76 +1,18 @@
 /*
- * Asks before a site's account and IIS settings are repaired. 修复 closes the dialog and raises
- * XiuFuEvent, on which SiteUpdate runs the repair; 取消 and X only close it. The borderless
- * window is dragged by its title panel.
+ * Asks before a site's account and IIS settings are repaired: a ShowMsg whose 确定 raises
+ * XiuFuEvent (after the box has closed), on which SiteUpdate runs the repair; 取消 and X only
+ * close it.
  */
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace NewSetup
 {
-    public partial class RepairQx : Form
+    public class RepairQx : ShowMsg
     {
-        /// <summary>
-        /// Raised after the dialog has closed, when the user chose to repair.
-        /// </summary>
         public event XiuFu XiuFuEvent;
-        private Point mouseOff;
-        private bool leftFlag;
 
         public RepairQx()
+            : base("修复会重新创建站点同名的系统账户，并重新设置站点目录权限、默认文档、匿名访问账户、FTP目录和应用程序池标识，期间IIS会重启。是否继续？", "修复权限", true, true)
         {
-            InitializeComponent();
+            QueDingEvent += () => { if (XiuFuEvent != null) XiuFuEvent(); };
         }
-
-        private void btnxiufu_Click(object sender, EventArgs e)
-        {
-            this.Close();
-            if (XiuFuEvent != null)
-            {
-                XiuFuEvent();
-            }
-        }
-
-        private void btnclose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void btnclose_MouseMove(object sender, MouseEventArgs e)
-        {
-            btnclose.ForeColor = Color.White;
-        }
-
-        private void btnclose_MouseLeave(object sender, EventArgs e)
-        {
-            btnclose.ForeColor = Color.FromArgb(0, 155, 234);
-        }
-
-        #region 窗体移动
-        private void panel1_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                mouseOff = new Point(-e.X, -e.Y);
-                leftFlag = true;
-            }
-        }
-
-        private void panel1_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (leftFlag)
-            {
-                Point mouseSet = Control.MousePosition;
-                mouseSet.Offset(mouseOff.X, mouseOff.Y);
-                Location = mouseSet;
-            }
-        }
-
-        private void panel1_MouseUp(object sender, MouseEventArgs e)
-        {
-            leftFlag = false;
-        }
-        #endregion
     }
 }

@@ -14,8 +14,6 @@ namespace NewSetup
 /// </summary>
     public partial class SettingLeft : UserControl
     {
-        System.Drawing.Color menucolor = System.Drawing.Color.FromArgb(244, 246, 252);
-        System.Drawing.Color hovercolor = System.Drawing.Color.FromArgb(229, 234, 248);
         public SettingLeft()
         {
             InitializeComponent();
@@ -24,28 +22,6 @@ namespace NewSetup
         private void SettingLeft_Load(object sender, EventArgs e)
         {
             btntools_Click(btntools, e);
-        }
-
-        /// <summary>
-        /// Marks the chosen page button and puts its page into Panel2.
-        /// </summary>
-        private void showpage(Button btn, Func<Control> page)
-        {
-            try
-            {
-                btntools.BackColor = menucolor;
-                btnreboot.BackColor = menucolor;
-                btnupdate.BackColor = menucolor;
-                btn.BackColor = hovercolor;
-                Control p = page();
-                p.Dock = DockStyle.Fill;
-                ((MainForm)this.TopLevelControl).splitContainer1.Panel2.Controls.Clear();
-                ((MainForm)this.TopLevelControl).splitContainer1.Panel2.Controls.Add(p);
-            }
-            catch (Exception ex)
-            {
-                Common.PublicClass.log("加载异常" + ex.Message.ToString());
-            }
         }
 
         /// <summary>
@@ -67,17 +43,17 @@ namespace NewSetup
 
         private void btntools_Click(object sender, EventArgs e)
         {
-            showpage(btntools, () => new CommonTools());
+            MainForm.ShowPage(this, btntools, () => new CommonTools());
         }
 
         private void btnreboot_Click(object sender, EventArgs e)
         {
-            showpage(btnreboot, () => new RebootService());
+            MainForm.ShowPage(this, btnreboot, () => new RebootService());
         }
 
         private void btnupdate_Click(object sender, EventArgs e)
         {
-            showpage(btnupdate, () => new CheckUpdate());
+            MainForm.ShowPage(this, btnupdate, () => new CheckUpdate());
         }
 
         private void btnport_Click(object sender, EventArgs e)

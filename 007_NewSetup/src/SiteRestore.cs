@@ -18,7 +18,6 @@ namespace NewSetup
 {
     public partial class SiteRestore : Form
     {
-        public string sid;
         public string sname;
         public string spath;
         private Point mouseOff;
@@ -27,7 +26,6 @@ namespace NewSetup
         public SiteRestore(string siteid, string sitename, string sitepath)
         {
             InitializeComponent();
-            sid = siteid;
             sname = sitename;
             spath = sitepath;
             labtitle.Text = "站点还原：" + sitename;

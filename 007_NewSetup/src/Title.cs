@@ -18,18 +18,12 @@ namespace NewSetup
         {
             get
             {
-                return this.titletext;
+                return this.labtitle.Text;
             }
             set
             {
-                this.titletext = value;
-                this.settext();
+                this.labtitle.Text = value;
             }
-        }
-        private string titletext = "标题";
-        private void settext()
-        {
-            this.labtitle.Text = this.titletext;
         }
     }
 }

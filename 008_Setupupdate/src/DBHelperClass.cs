@@ -12,17 +12,13 @@ namespace Setup_update
     {
         static readonly string connStr = "Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "panel.db") + ";Version=3;";
 
-        static object Query(string sql, bool scalar, params SQLiteParameter[] parameters)
+        static DataTable Query(string sql, params SQLiteParameter[] parameters)
         {
             using (SQLiteConnection conn = new SQLiteConnection(connStr))
             using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
             {
                 conn.Open();
                 cmd.Parameters.AddRange(parameters);
-                if (scalar)
-                {
-                    return cmd.ExecuteScalar();
-                }
                 DataTable dt = new DataTable();
                 new SQLiteDataAdapter(cmd).Fill(dt);
                 return dt;
@@ -47,7 +43,7 @@ namespace Setup_update
         /// </summary>
         public static bool IsTableExist(string tablename)
         {
-            return Convert.ToInt32(Query("select count(*) from sqlite_master where type='table' and name=@t", true, new SQLiteParameter("@t", tablename))) > 0;
+            return Query("select name from sqlite_master where type='table' and name=@t", new SQLiteParameter("@t", tablename)).Rows.Count > 0;
         }
 
         /// <summary>
@@ -55,8 +51,8 @@ namespace Setup_update
         /// </summary>
         public static bool IsTableColExist(string tablename, string colName)
         {
-            return Convert.ToInt32(Query("select count(*) from pragma_table_info(@t) where name=@c", true,
-                new SQLiteParameter("@t", tablename), new SQLiteParameter("@c", colName))) > 0;
+            return Query("select name from pragma_table_info(@t) where name=@c",
+                new SQLiteParameter("@t", tablename), new SQLiteParameter("@c", colName)).Rows.Count > 0;
         }
 
         /// <summary>
@@ -64,7 +60,7 @@ namespace Setup_update
         /// </summary>
         public static int GetScalar(string sql)
         {
-            return ((DataTable)Query(sql, false)).Rows.Count;
+            return Query(sql).Rows.Count;
         }
     }
 }

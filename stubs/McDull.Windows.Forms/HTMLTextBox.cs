@@ -45,7 +45,7 @@ namespace McDull.Windows.Forms
         }
 
         /// <summary>Puts open before and close after the selected markup and keeps it selected.</summary>
-        public void Wrap(string open, string close)
+        private void Wrap(string open, string close)
         {
             int start = textBox.SelectionStart;
             string selected = textBox.SelectedText;

@@ -11,7 +11,6 @@ using Xunit;
 // The backup service's own rule check (AutoStartService.CheckRules) running rules through BackupUtils.
 public class BackupServiceTests : IClassFixture<StubServer>
 {
-    static readonly string[] weeks = { "周日", "周一", "周二", "周三", "周四", "周五", "周六" };
     readonly StubServer stub;
     readonly string site, backto;
 
@@ -46,18 +45,10 @@ public class BackupServiceTests : IClassFixture<StubServer>
         Assert.True(new FileInfo(zip).Length > 0);
     }
 
-    [Fact]
-    public void WeeklyRuleOnAnotherWeekdayDoesNothing()
-    {
-        DateTime now = DateTime.Now;
-        BLLNewBackRuleClass.AddNewBackRule("shop", "0", "1", "baklocal", backto, weeks[((int)now.DayOfWeek + 1) % 7], now.Hour.ToString());
-        RunService(now);
-        Assert.Empty(Directory.GetFiles(backto));
-    }
-
     [Theory]
     [InlineData("1", "周三", "9", "2024-01-03 09:30", true)]
     [InlineData("1", "周三", "9", "2024-01-03 10:30", false)]
+    [InlineData("1", "周四", "9", "2024-01-03 09:30", false)]
     [InlineData("2", "5日", "", "2024-01-05 00:10", true)]
     [InlineData("2", "5日", "", "2024-02-06 00:10", false)]
     public void RuleIsDueOnItsDayAndHour(string backfre, string backdate, string backtime, string now, bool due)

@@ -1,62 +1,13 @@
 /*
- * Explains how the site expiry date and its reminder mail work; 确定 and X close it.
- * The borderless window is dragged by its title panel.
+ * Explains how the site expiry date and its reminder mail work, in a ShowMsg.
  */
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace NewSetup.websit
 {
-    public partial class ExpRem : Form
+    public class ExpRem : ShowMsg
     {
-        private Point mouseOff;
-        private bool leftFlag;
-
         public ExpRem()
+            : base("勾选“启用到期时间”并选择日期后，站点的到期时间会保存在站点信息中。\r\n\r\n再勾选“启用到期邮件提醒”并填写收件人邮箱，系统会在站点到期前，按邮件模板中设置的提前天数和发送时间，用模板中的发件人邮箱向收件人发送到期提醒邮件。须先在“编辑邮件模板”中保存发件人邮箱、授权码和SMTP服务器，否则邮件提醒不能启用。", "到期提醒使用说明", false, false)
         {
-            InitializeComponent();
         }
-
-        private void btnclose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void btnclose_MouseMove(object sender, MouseEventArgs e)
-        {
-            btnclose.ForeColor = Color.White;
-        }
-
-        private void btnclose_MouseLeave(object sender, EventArgs e)
-        {
-            btnclose.ForeColor = Color.FromArgb(0, 155, 234);
-        }
-
-        #region 窗体移动
-        private void panel1_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                mouseOff = new Point(-e.X, -e.Y);
-                leftFlag = true;
-            }
-        }
-
-        private void panel1_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (leftFlag)
-            {
-                Point mouseSet = Control.MousePosition;
-                mouseSet.Offset(mouseOff.X, mouseOff.Y);
-                Location = mouseSet;
-            }
-        }
-
-        private void panel1_MouseUp(object sender, MouseEventArgs e)
-        {
-            leftFlag = false;
-        }
-        #endregion
     }
 }
