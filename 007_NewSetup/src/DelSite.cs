@@ -14,7 +14,6 @@ using System.Xml;
 using BLL;
 using Common;
 using Microsoft.Web.Administration;
-using Microsoft.Win32;
 
 namespace NewSetup
 {
@@ -146,23 +145,19 @@ namespace NewSetup
         /// <summary>
         /// 从FileZilla Server.xml中删除用户并重新加载配置
         /// </summary>
-        private static void DelFileZillaUser(string user)
+        internal static void DelFileZillaUser(string user)
         {
             try
             {
-                using (RegistryKey fzKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\FileZilla Server"))
+                string xml = FTPManage.fzxml();
+                XmlDocument doc = new XmlDocument();
+                doc.Load(xml);
+                XmlElement u = doc.SelectNodes("//Users/User").OfType<XmlElement>().FirstOrDefault(x => x.GetAttribute("Name") == user);
+                if (u != null)
                 {
-                    string image = fzKey.GetValue("ImagePath").ToString().Replace("\"", "");
-                    string dir = image.Substring(0, image.LastIndexOf("\\"));
-                    XmlDocument doc = new XmlDocument();
-                    doc.Load(dir + "\\FileZilla Server.xml");
-                    XmlElement u = doc.SelectNodes("//Users/User").OfType<XmlElement>().FirstOrDefault(x => x.GetAttribute("Name") == user);
-                    if (u != null)
-                    {
-                        u.ParentNode.RemoveChild(u);
-                        doc.Save(dir + "\\FileZilla Server.xml");
-                        PublicClass.Cmd(new[] { "\"" + dir + "\\FileZilla Server.exe\" /reload-config" });
-                    }
+                    u.ParentNode.RemoveChild(u);
+                    doc.Save(xml);
+                    PublicClass.Cmd(new[] { "\"" + xml.Substring(0, xml.LastIndexOf('\\')) + "\\FileZilla Server.exe\" /reload-config" });
                 }
             }
             catch (Exception ex)

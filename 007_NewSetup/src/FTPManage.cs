@@ -143,16 +143,7 @@ namespace NewSetup
             {
                 if (ftptype == "fz")
                 {
-                    string xml = fzxml();
-                    XmlDocument doc = new XmlDocument();
-                    doc.Load(xml);
-                    XmlElement u = doc.SelectNodes("//Users/User").Cast<XmlElement>().FirstOrDefault(x => x.GetAttribute("Name") == user);
-                    if (u != null)
-                    {
-                        u.ParentNode.RemoveChild(u);
-                        doc.Save(xml);
-                        PublicClass.Cmd(new string[] { "\"" + xml.Substring(0, xml.LastIndexOf('\\')) + "\\FileZilla Server.exe\" /reload-config" });
-                    }
+                    DelSite.DelFileZillaUser(user);
                 }
                 else
                 {
@@ -188,7 +179,7 @@ namespace NewSetup
         /// <summary>
         /// FileZilla Server.xml beside the service's exe (service ImagePath in the registry).
         /// </summary>
-        private static string fzxml()
+        internal static string fzxml()
         {
             using (RegistryKey fzKey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\FileZilla Server"))
             {
