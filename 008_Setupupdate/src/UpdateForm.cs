@@ -58,6 +58,7 @@ namespace Setup_update
         /// </summary>
         public static bool RunUpdate(Action<string> show)
         {
+            show += PublicClass.log;
             try
             {
                 show("正在获取更新信息……");
@@ -178,7 +179,7 @@ namespace Setup_update
         }
 
         /// <summary>
-        /// 按程序目录下的schema.sql补齐panel.db中缺少的表（连同其初始数据）和字段
+        /// 按程序目录下的schema.sql补齐panel.db中缺少的表、字段和空表的初始数据
         /// </summary>
         public static void UpdateDB()
         {
@@ -189,12 +190,7 @@ namespace Setup_update
                 if (!PublicClass.IsTableExist(table))
                 {
                     PublicClass.OperationDB(m.Value);
-                    foreach (Match insert in Regex.Matches(schema, @"INSERT INTO " + table + @"\b[^;]*;"))
-                    {
-                        PublicClass.OperationDB(insert.Value);
-                    }
                     PublicClass.log("升级数据库：新建表" + table);
-                    continue;
                 }
                 foreach (string col in m.Groups[2].Value.Split(','))
                 {
@@ -203,6 +199,14 @@ namespace Setup_update
                     {
                         PublicClass.OperationDB("ALTER TABLE " + table + " ADD COLUMN " + def);
                         PublicClass.log("升级数据库：" + table + "新增字段" + def);
+                    }
+                }
+                if (PublicClass.IsTableDataExist("select * from " + table) == 0)
+                {
+                    foreach (Match insert in Regex.Matches(schema, @"INSERT INTO " + table + @"\b[^;]*;"))
+                    {
+                        PublicClass.OperationDB(insert.Value);
+                        PublicClass.log("升级数据库：" + table + "写入初始数据");
                     }
                 }
             }

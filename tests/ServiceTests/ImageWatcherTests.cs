@@ -6,9 +6,9 @@ using Common;
 using ImageCloudService;
 using Xunit;
 
-// Folder and rename jobs of the image-acceleration watcher on a site whose watched folder is "img",
-// against the cloud stand-in. Image files are left out of the watched tree: under Mono reading one
-// raises Changed (LastAccess) and so uploads it again and again.
+// Sync, folder and rename jobs of the image-acceleration watcher on a site whose watched folder is "img",
+// against the cloud stand-in. Image files are left out of the watched tree while events are on, but for
+// the one new file: under Mono reading one raises Changed (LastAccess) and so uploads it again and again.
 public class ImageWatcherTests : IClassFixture<StubServer>, IDisposable
 {
     readonly StubServer stub;
@@ -53,6 +53,40 @@ public class ImageWatcherTests : IClassFixture<StubServer>, IDisposable
         watcher = new FileWatcher(conf);
         watcher.start();
         Assert.True(Appears(Path.Combine(site, "img", ".htaccess")));
+    }
+
+    // The full sync (what start() runs, here with events off) uploads the images of every folder and
+    // records them in the folder's .imgacc; a second sync finds them recorded and in the cloud.
+    [Fact]
+    public void FullSyncUploadsEachImageOnceAndRecordsIt()
+    {
+        File.WriteAllText(Path.Combine(site, "img", "a.png"), "a");
+        File.WriteAllText(Path.Combine(site, "img", "s", "b.JPG"), "b");
+        File.WriteAllText(Path.Combine(site, "img", "s", "c.txt"), "c");
+        Assert.True(CloudUtil.createBucket(StubServer.AK, StubServer.SK, conf.BucketName));
+        string redirect = Path.Combine(site, "img", ".htaccess");
+        FileWatcher sync = new FileWatcher(conf);
+        sync.begin_sync();
+        Assert.True(Appears(redirect));
+        Assert.Equal("a", File.ReadAllText(Cloud("img/a.png")));
+        Assert.Equal("b", File.ReadAllText(Cloud("img/s/b.JPG")));
+        Assert.False(File.Exists(Cloud("img/s/c.txt")));
+        Assert.Equal("a.png", Util.getfolderInfo(Path.Combine(site, "img", ".imgacc"), conf.BucketName)[0]);
+        Assert.Equal("b.JPG", Util.getfolderInfo(Path.Combine(site, "img", "s", ".imgacc"), conf.BucketName)[0]);
+
+        File.WriteAllText(Cloud("img/a.png"), "cloud");
+        File.Delete(redirect);
+        sync.begin_sync();
+        Assert.True(Appears(redirect));
+        Assert.Equal("cloud", File.ReadAllText(Cloud("img/a.png")));
+    }
+
+    [Fact]
+    public void NewImageInTheWatchedFolderIsUploaded()
+    {
+        StartWatching();
+        File.WriteAllText(Path.Combine(site, "img", "s", "n.png"), "n");
+        Assert.True(Appears(Cloud("img/s/n.png")));
     }
 
     [Fact]
