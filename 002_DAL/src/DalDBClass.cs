@@ -121,6 +121,7 @@ namespace DAL
                     model.dbpath = dt.Rows[n]["dbpath"].ToString();
                     model.dbtype = dt.Rows[n]["dbtype"].ToString();
                     model.uname = dt.Rows[n]["uname"].ToString();
+                    model.dbcreatedate = dt.Rows[n]["dbcreatedate"].ToString();
                     modelList.Add(model);
                 }
             }
@@ -162,6 +163,7 @@ namespace DAL
                                                   new SQLiteParameter("@uname", loginuser),
                                               };
                 int r = SQLiteHelperClass.ExecuteNonQuery(strSql, p);
+                SetDBCreateDate(dbname, dbtype, dbcreatedate);
                 return r;
             }
             catch
@@ -169,6 +171,18 @@ namespace DAL
                 return 0;
             }
 
+        }
+
+        /// <summary>
+        /// 保存数据库创建时间（为空则不改）
+        /// </summary>
+        private static void SetDBCreateDate(string dbname, string dbtype, string dbcreatedate)
+        {
+            if (dbcreatedate != null)
+            {
+                SQLiteHelperClass.ExecuteNonQuery("update t_db set dbcreatedate=@dbcreatedate where dbname=@dbname and dbtype=@dbtype",
+                    new SQLiteParameter("@dbcreatedate", dbcreatedate), new SQLiteParameter("@dbname", dbname), new SQLiteParameter("@dbtype", dbtype));
+            }
         }
 
         /// <summary>
@@ -228,6 +242,7 @@ namespace DAL
                                                   new SQLiteParameter("@uname", loginuser),
                                               };
                 int resu = SQLiteHelperClass.ExecuteNonQuery(strSql, p);
+                SetDBCreateDate(dbname, dbtype, dbcreatedate);
                 return resu;
             }
             catch

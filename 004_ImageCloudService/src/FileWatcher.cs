@@ -139,7 +139,7 @@ namespace ImageCloudService
                 // upload.
                 _watcher.NotifyFilter =
                     NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.Attributes
-                    | NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.LastAccess
+                    | NotifyFilters.Size | NotifyFilters.LastWrite
                     | NotifyFilters.CreationTime | NotifyFilters.Security;
                 //注册创建、删除、修改事件                     
                 _watcher.Changed += new FileSystemEventHandler(_watcher_Changed);

@@ -503,9 +503,29 @@ namespace Common
             return list;
         }
 
-        // 微软FTP：把用户的虚拟目录指向 path（没有则创建 /LocalUser/用户名）
+        // 微软FTP：FTP账户即Windows账户，先设密码（没有则创建），再把用户的虚拟目录指向 path（没有则创建 /LocalUser/用户名）
         public static void ModFTPPath(string user, string pwd, string path)
         {
+            if (!string.IsNullOrEmpty(pwd))
+            {
+                if (!ExistWinUser(user))
+                {
+                    string t = CreateUser(user, pwd);
+                    if (t != null)
+                    {
+                        throw new Exception(t == "error" ? "您的系统初始化配置不完整，请【重启系统】后在进行操作" : "用户创建失败：" + t);
+                    }
+                }
+                else
+                {
+                    using (DirectoryEntry machine = new DirectoryEntry("WinNT://" + Environment.MachineName + ",computer"))
+                    {
+                        DirectoryEntry account = machine.Children.Find(user, "user");
+                        account.Invoke("SetPassword", new object[] { pwd });
+                        account.CommitChanges();
+                    }
+                }
+            }
             using (ServerManager sm = new ServerManager())
             {
                 foreach (ConfigurationElement app in FtpRoots(sm.GetApplicationHostConfiguration()))

@@ -60,6 +60,15 @@ namespace NewSetup
             this.BtnNewAdd = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgwProjectList)).BeginInit();
             this.SuspendLayout();
+            this.dgwProjectList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.proNum,
+            this.proName,
+            this.proDns,
+            this.proPort,
+            this.propath,
+            this.btnmod,
+            this.btndel,
+            this.ftppwd});
             // 
             // ftppwd
             // 
@@ -171,15 +180,6 @@ namespace NewSetup
             dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgwProjectList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle7;
             this.dgwProjectList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgwProjectList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.proNum,
-            this.proName,
-            this.proDns,
-            this.proPort,
-            this.propath,
-            this.btnmod,
-            this.btndel,
-            this.ftppwd});
             this.dgwProjectList.Location = new System.Drawing.Point(15, 11);
             this.dgwProjectList.MultiSelect = false;
             this.dgwProjectList.Name = "dgwProjectList";

@@ -121,14 +121,17 @@ namespace NewSetup {
         private List<string> getUrlList(string uri)
         {
             StreamReader SR = null;
+            string HtmlStr;
             try
             {
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(uri);
 
-                var httpResponse = httpWebRequest.GetResponse();
-
-                Stream PageStream = httpResponse.GetResponseStream();
-                SR = new StreamReader(PageStream);
+                using (var httpResponse = httpWebRequest.GetResponse())
+                {
+                    Stream PageStream = httpResponse.GetResponseStream();
+                    using (SR = new StreamReader(PageStream))
+                        HtmlStr = SR.ReadToEnd();//获取网站Html源码
+                }
             }
             catch (Exception Ex)
             {
@@ -141,7 +144,6 @@ namespace NewSetup {
                 return null;
             }
 
-            string HtmlStr = SR.ReadToEnd();//获取网站Html源码
             List<string> Result = GetHref(uri, HtmlStr);
             for (int i = 0; i < Result.Count; i++)
             {

@@ -282,7 +282,7 @@ namespace NewSetup
                     return ex.Message;
                 }
             }
-            DBRootOperat.DBEdit(dbname, dbpath, "mssql", "");
+            BLLDBClass.DBEdit(dbname, dbpath, "mssql", "");
             DBRootOperat.AddDBUser(dbuser, dbpwd, "mssql", dbname, "");
             return "数据库创建成功";
         }

@@ -658,7 +658,7 @@ namespace NewSetup
             {
                 string path = Common.DBRootOperat.getMysqlPath("root", rootstr);
                 if (!path.EndsWith("\\")) path += "\\";
-                Common.DBRootOperat.DBEdit(db.ToLower(), path, "mysql", "");
+                BLL.BLLDBClass.DBEdit(db.ToLower(), path, "mysql", "");
             }
             catch { }
             return "恭喜，您的MySQL数据库创建成功。" + txt;
@@ -868,7 +868,7 @@ namespace NewSetup
             //解决删除数据库后仍无法登陆
             string pathroot = Common.DBRootOperat.getMysqlPath("root",rootstr);
             if (!pathroot.EndsWith("\\")) pathroot += "\\";
-            Common.DBRootOperat.DBEdit(db.ToLower(), pathroot, "mysql", "");
+            BLL.BLLDBClass.DBEdit(db.ToLower(), pathroot, "mysql", "");
 
             //创建并授权管理权限
             bool isexist = Common.DBRootOperat.GetDBUserByName(user.ToLower(), "mysql");

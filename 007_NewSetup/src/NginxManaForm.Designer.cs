@@ -43,6 +43,15 @@ namespace NewSetup
             this.dgwProjectList = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.dgwProjectList)).BeginInit();
             this.SuspendLayout();
+            this.dgwProjectList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.proNum,
+            this.proName,
+            this.proDns,
+            this.proPort,
+            this.propath,
+            this.btnmod,
+            this.btndel,
+            this.ftppwd});
             // 
             // ftppwd
             // 
@@ -230,15 +239,6 @@ namespace NewSetup
             dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgwProjectList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle6;
             this.dgwProjectList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgwProjectList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.proNum,
-            this.proName,
-            this.proDns,
-            this.proPort,
-            this.propath,
-            this.btnmod,
-            this.btndel,
-            this.ftppwd});
             this.dgwProjectList.Location = new System.Drawing.Point(21, 10);
             this.dgwProjectList.MultiSelect = false;
             this.dgwProjectList.Name = "dgwProjectList";

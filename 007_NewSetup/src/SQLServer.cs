@@ -168,7 +168,7 @@ namespace NewSetup
                         string dbpath = tlist[j].dbpath.Trim();
                         string dbdstype = "mssql";
                         string dbdesc = "";
-                        int b = DBRootOperat.DBEdit(dbname, dbpath, dbdstype, dbdesc);
+                        int b = BLL.BLLDBClass.DBEdit(dbname, dbpath, dbdstype, dbdesc);
                     }
                     else
                     {

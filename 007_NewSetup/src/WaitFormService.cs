@@ -24,10 +24,16 @@ namespace NewSetup
                 {
                     return;
                 }
-                WaitForm form = new WaitForm(text);
+                // Made on the thread that runs it: a control belongs to the thread that created it.
+                WaitForm form = null;
+                string current = text;
                 ManualResetEvent shown = new ManualResetEvent(false);
-                form.Shown += delegate { shown.Set(); };
-                Thread thread = new Thread(() => System.Windows.Forms.Application.Run(form));
+                Thread thread = new Thread(() =>
+                {
+                    form = new WaitForm(current);
+                    form.Shown += delegate { shown.Set(); };
+                    System.Windows.Forms.Application.Run(form);
+                });
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
@@ -42,9 +48,10 @@ namespace NewSetup
             lock (locker)
             {
                 text = value;
-                if (waitForm != null && waitForm.IsHandleCreated)
+                WaitForm form = waitForm;
+                if (form != null && form.IsHandleCreated)
                 {
-                    waitForm.BeginInvoke(new System.Action(() => waitForm.SetText(value)));
+                    form.BeginInvoke(new System.Action(() => form.SetText(value)));
                 }
             }
         }

@@ -61,8 +61,11 @@ namespace CommonTests
                 "<site name=\"ftp\"><application path=\"/\"><virtualDirectory path=\"/\" physicalPath=\"D:\\ftp\" /></application>" +
                 "<bindings><binding protocol=\"ftp\" bindingInformation=\"*:21:\" /></bindings></site>" +
                 "</sites></system.applicationHost></configuration>");
-            PublicClass.ModFTPPath("bob", "pw", @"D:\bob1");
-            PublicClass.ModFTPPath("bob", "pw", @"D:\bob2");
+            // A password goes to the Windows account first; here that provider fails, and nothing is written.
+            Assert.ThrowsAny<Exception>(() => PublicClass.ModFTPPath("bob", "pw", @"D:\bob0"));
+            Assert.Empty(PublicClass.VirtualDirectoryList());
+            PublicClass.ModFTPPath("bob", "", @"D:\bob1");
+            PublicClass.ModFTPPath("bob", null, @"D:\bob2");
             Assert.Equal(new[] { "bob,D:\\bob2" }, PublicClass.VirtualDirectoryList());
             Assert.Equal(new[] { "/LocalUser/bob" }, PublicClass.getIIS7FtpVirtualDirectory("ftp"));
             Assert.Empty(PublicClass.getIIS7FtpVirtualDirectory("web"));

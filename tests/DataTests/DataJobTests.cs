@@ -78,6 +78,7 @@ namespace DataTests
             db.dbpath = @"E:\mssql\";
             Assert.True(BLLDBClass.ModifyDB(db));
             Assert.Equal(@"E:\mssql\", BLLDBClass.GetDataDBList("mssql").Single().dbpath);
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), BLLDBClass.GetDataDBList("mssql").Single().dbcreatedate);
 
             Assert.False(BLLDBClass.GetDBUserByName("shopuser", "mssql", "shop"));
             Assert.Equal(1, BLLDBClass.AddDBUser("shopuser", "pw", "mssql", "shop", ""));

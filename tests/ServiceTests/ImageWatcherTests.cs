@@ -7,8 +7,7 @@ using ImageCloudService;
 using Xunit;
 
 // Sync, folder and rename jobs of the image-acceleration watcher on a site whose watched folder is "img",
-// against the cloud stand-in. Image files are left out of the watched tree while events are on, but for
-// the one new file: under Mono reading one raises Changed (LastAccess) and so uploads it again and again.
+// against the cloud stand-in.
 public class ImageWatcherTests : IClassFixture<StubServer>, IDisposable
 {
     readonly StubServer stub;
@@ -87,6 +86,11 @@ public class ImageWatcherTests : IClassFixture<StubServer>, IDisposable
         StartWatching();
         File.WriteAllText(Path.Combine(site, "img", "s", "n.png"), "n");
         Assert.True(Appears(Cloud("img/s/n.png")));
+        // Uploaded once: the upload's own read of the file raises no further upload.
+        Thread.Sleep(1000);
+        File.WriteAllText(Cloud("img/s/n.png"), "cloud");
+        Thread.Sleep(2000);
+        Assert.Equal("cloud", File.ReadAllText(Cloud("img/s/n.png")));
     }
 
     [Fact]

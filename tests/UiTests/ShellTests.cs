@@ -70,5 +70,20 @@ namespace UiTests
                 mf.Close();
             }
         }
+
+        // 环境检测管理's Apache and Nginx project windows build their link columns and open.
+        [Fact]
+        public void ApacheAndNginxProjectWindows_OpenWithTheirProjectLists()
+        {
+            foreach (Form form in new Form[] { new ApacheManaForm(), new NginxManaForm() })
+            {
+                form.Show();
+                Application.DoEvents();
+                DataGridView list = (DataGridView)form.Controls.Find("dgwProjectList", true).Single();
+                Assert.Equal(8, list.Columns.Count);
+                Assert.Equal(System.Drawing.Color.DodgerBlue, ((DataGridViewLinkColumn)list.Columns["btndel"]).ActiveLinkColor);
+                form.Close();
+            }
+        }
     }
 }

@@ -1,10 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BLL;
 using Common;
+using Microsoft.Win32;
 using NewSetup;
 using Xunit;
 
@@ -49,35 +56,108 @@ namespace UiTests
         }
 
         [Fact]
-        public void FTPManage_AddChangeDelete_ChangeTFtpAndTheFtpSiteAsTheListShows()
+        public void FTPManage_AddChangeDelete_ChangeTFtpAndTheFtpServerAsTheListShows()
         {
-            // No FileZilla service here, so the accounts are IIS FTP ones: a home virtual directory
-            // on the FTP site of the IIS configuration.
+            // IIS FTP (no FileZilla service here): the account is the Windows account, and the
+            // Windows-only provider stops the save before anything is written.
             string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "applicationHost.config");
             File.WriteAllText(config, "<configuration><system.applicationHost><sites><site name=\"ftp\">" +
                 "<application path=\"/\"><virtualDirectory path=\"/\" physicalPath=\"D:\\ftp\" /></application>" +
                 "<bindings><binding protocol=\"ftp\" bindingInformation=\"*:21:\" /></bindings></site></sites></system.applicationHost></configuration>");
+            string fz = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fz");
+            Directory.CreateDirectory(fz);
+            string xml = Path.Combine(fz, "FileZilla Server.xml");
+            File.WriteAllText(xml, "<FileZillaServer><Users /></FileZillaServer>");
+            const string service = "SYSTEM\\CurrentControlSet\\Services\\FileZilla Server";
             try
             {
                 FTPManage page = new FTPManage();
+                Assert.StartsWith("FTP服务器设置失败：", (string)Call(page, "saveftp", "ftp1", "pw1", @"D:\ftp1", "3"));
+                Assert.Empty(BLLFTPClass.GetDataList("ms"));
+                Assert.Empty(PublicClass.VirtualDirectoryList());
+
+                // FileZilla Server: the user in its Server.xml, found through the service's ImagePath.
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(service))
+                {
+                    key.SetValue("ImagePath", "\"" + fz.Replace('/', '\\') + "\\FileZilla Server.exe\"");
+                }
+                page.GetType().GetField("ftptype", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "fz");
                 DataGridView grid = Field<DataGridView>(page, "dgvftp");
                 Assert.Equal("FTP账号添加成功", Call(page, "saveftp", "ftp1", "pw1", @"D:\ftp1", "3"));
                 Assert.Equal("FTP账号修改成功", Call(page, "saveftp", "ftp1", "pw2", @"D:\ftp2", "1"));
                 Call(page, "bind");
                 DataGridViewRow row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
                 Assert.Equal(new object[] { "ftp1", @"D:\ftp2", "只读" }, row.Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value));
-                Assert.Equal("pw2", Assert.Single(BLLFTPClass.GetDataList("ms")).ftppwd);
-                Assert.Equal(new[] { @"ftp1,D:\ftp2" }, PublicClass.VirtualDirectoryList());
+                Assert.Equal("pw2", Assert.Single(BLLFTPClass.GetDataList("fz")).ftppwd);
+                Assert.Equal(new[] { @"ftp1,D:\ftp2" }, PublicClass.ReadFileZillaXml(xml));
 
                 Call(page, "delftp", "ftp1");
                 Call(page, "bind");
                 Assert.Empty(grid.Rows);
-                Assert.Empty(BLLFTPClass.GetDataList("ms"));
-                Assert.Empty(PublicClass.VirtualDirectoryList());
+                Assert.Empty(BLLFTPClass.GetDataList("fz"));
+                Assert.Empty(PublicClass.ReadFileZillaXml(xml));
             }
             finally
             {
+                Registry.LocalMachine.DeleteSubKeyTree(service, false);
                 File.Delete(config);
+            }
+        }
+
+        // 死链检测 on a five-page site with two dead links: the scan reaches every page and lists both.
+        [Fact]
+        public void CheckDieHref_ScansEveryPageAndListsTheDeadLinks()
+        {
+            // An HTTP/1.0 server, as simple local ones are: a response left open keeps its connection.
+            TcpListener site = new TcpListener(IPAddress.Loopback, 0);
+            site.Start();
+            int port = ((IPEndPoint)site.LocalEndpoint).Port;
+            Dictionary<string, string> pages = new Dictionary<string, string>
+            {
+                { "/", "<a href=\"p1.html\">1</a><a href=\"p2.html\">2</a><a href=\"p3.html\">3</a><a href=\"p4.html\">4</a><a href=\"gone1.html\">x</a>" },
+                { "/p1.html", "<a href=\"p2.html\">2</a>" },
+                { "/p2.html", "<a href=\"p3.html\">3</a>" },
+                { "/p3.html", "<a href=\"p4.html\">4</a>" },
+                { "/p4.html", "<a href=\"gone2.html\">y</a>" },
+            };
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using (TcpClient c = site.AcceptTcpClient())
+                        using (StreamReader request = new StreamReader(c.GetStream()))
+                        {
+                            string html, path = request.ReadLine().Split(' ')[1];
+                            while (request.ReadLine() != "") { }
+                            string status = pages.TryGetValue(path, out html) ? "200 OK" : "404 Not Found";
+                            byte[] body = Encoding.UTF8.GetBytes(html ?? "");
+                            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.0 " + status + "\r\nContent-Type: text/html\r\nContent-Length: " + body.Length + "\r\n\r\n");
+                            c.GetStream().Write(head, 0, head.Length);
+                            c.GetStream().Write(body, 0, body.Length);
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    // The listener was stopped.
+                }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                CheckDieHref page = new CheckDieHref();
+                Field<TextBox>(page, "txtaddress").Text = "127.0.0.1:" + port;
+                Task scan = Task.Run(() => Call(page, "checkURL", new List<string> { "http://127.0.0.1:" + port }));
+                Assert.True(scan.Wait(30000));
+                string[] results = Field<ListBox>(page, "lstresult").Items.Cast<string>().ToArray();
+                Assert.Contains(results, r => r.StartsWith("http://127.0.0.1:" + port + "/gone1.html[检测结果]"));
+                Assert.Contains(results, r => r.StartsWith("http://127.0.0.1:" + port + "/gone2.html[检测结果]"));
+                Assert.Equal("打不开页面总数：2", Field<Label>(page, "lbErr").Text);
+            }
+            finally
+            {
+                site.Stop();
             }
         }
 
