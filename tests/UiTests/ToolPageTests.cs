@@ -195,5 +195,27 @@ namespace UiTests
             Field<CheckBox>(install, "chknoshow").Checked = true;
             Assert.Equal("1", File.ReadAllText(isshow).Trim());
         }
+
+        // 一键安装环境's MySQL: the package from the mirror unpacks under the data disk's zzidcconf,
+        // my.ini gets its folder and the service lines go to cmd.
+        [Fact]
+        public void KeyInstall_InstallMySQL_UnpacksThePackageAndInstallsTheService()
+        {
+            try
+            {
+                Assert.Equal("MySQL安装完成", KeyInstall.InstallMySQL());
+                string dir = KeyInstall.Root + "mysql\\";
+                Assert.Contains("basedir=\"" + dir + "\"", File.ReadAllText(dir + "my.ini"));
+                Assert.Contains("\"" + dir + "bin\\mysqld.exe\" --install MySQL --defaults-file=\"" + dir + "my.ini\"", File.ReadAllLines(stub.CmdLog));
+            }
+            finally
+            {
+                // Under Mono the data disk is C:\, unpacked into ./C:/ (and literal C:\ folders) here.
+                foreach (string d in Directory.GetDirectories(Environment.CurrentDirectory, "C:*"))
+                {
+                    Directory.Delete(d, true);
+                }
+            }
+        }
     }
 }
