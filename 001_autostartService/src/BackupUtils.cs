@@ -296,7 +296,7 @@ namespace autostartService
                 string Port = GetMySQLPort();
                 // The password is wrapped in single quotes inside the connection string, so a
                 // password that contains a single quote will not parse.
-                string connStr = "server = localhost; user id = " + username + "; password = '" + password + "';port='" + Port + "';";
+                string connStr = new MySqlConnectionStringBuilder { Server = "localhost", UserID = username, Password = password }.ConnectionString + ";port='" + Port + "';";
                 MySqlConnection conn = null;
                 string BaseDir = string.Empty;
                 try
@@ -325,10 +325,9 @@ namespace autostartService
                 }
                 finally
                 {
-                    // conn is assigned before anything in the try can fail except the constructor;
-                    // if the constructor throws, this Close throws, and the outer catch returns
-                    // false.
-                    conn.Close();
+                    // conn is assigned before anything in the try can fail except the constructor,
+                    // which leaves it null.
+                    if (conn != null) conn.Close();
                 }
                 if (!IsSafeCmdArgument(username) || !IsSafeCmdArgument(password) || !IsSafeCmdArgument(dbName))
                     return false;
@@ -358,6 +357,7 @@ namespace autostartService
         /// </summary>
         public static string backupMysql(string username, string password, string dbName, string[] bind)
         {
+            string backupFilePath = null, zipPath = null;
             try
             {
                 if (bind == null || bind.Length < 1) return string.Empty;
@@ -373,7 +373,7 @@ namespace autostartService
                 }
                 DateTime dateTime = DateTime.Now;
                 string Port = GetMySQLPort();
-                string connStr = "server = localhost; user id = " + username + "; password = '" + password + "';port='" + Port + "';";
+                string connStr = new MySqlConnectionStringBuilder { Server = "localhost", UserID = username, Password = password }.ConnectionString + ";port='" + Port + "';";
                 MySqlConnection conn = null;
                 string BaseDir = string.Empty;
                 try
@@ -399,7 +399,7 @@ namespace autostartService
                 }
                 finally
                 {
-                    conn.Close();
+                    if (conn != null) conn.Close();
                 }
 
                 if (!IsSafeCmdArgument(username) || !IsSafeCmdArgument(password) || !IsSafeCmdArgument(dbName))
@@ -407,12 +407,12 @@ namespace autostartService
                 if (!BaseDir.EndsWith(@"\")) BaseDir += @"\";
                 //备份后sql文件位置
                 //mysql备份文件不再用年月日时分秒
-                string backupFilePath = backupDefaultPath + Path.DirectorySeparatorChar + dbName + dateTime.ToString("-yyyyMMddHHmm") + ".sql";
+                backupFilePath = backupDefaultPath + Path.DirectorySeparatorChar + dbName + dateTime.ToString("-yyyyMMddHHmm") + ".sql";
                 string[] cmds = { @"""" + BaseDir + @"bin\mysqldump"" -u" + "\"" + username + "\"" + " -p" + "\"" + password + "\"" + " " + "\"" + dbName + "\"" + " --lock-tables=false >" + "\"" + backupFilePath + "\"" };
                 PublicClass.Cmd(cmds);
                 //压缩文件
                 string zipFileName = dbName + dateTime.ToString("-yyyyMMddHHmm") + ".zip";
-                string zipPath = backupDefaultPath + Path.DirectorySeparatorChar + zipFileName;
+                zipPath = backupDefaultPath + Path.DirectorySeparatorChar + zipFileName;
                 //真正压缩备份文件
                 ZipClass.Zip(backupFilePath, zipPath);
                 //删除sql文件
@@ -440,7 +440,24 @@ namespace autostartService
             catch
             { }
             finally
-            { }
+            {
+                //备份失败时也删除本地的sql和压缩文件
+                try
+                {
+                    if (File.Exists(backupFilePath))
+                    {
+                        File.Delete(backupFilePath);
+                    }
+                    if (File.Exists(zipPath))
+                    {
+                        File.Delete(zipPath);
+                    }
+                }
+                catch (Exception e)
+                {
+                    PublicClass.log("删除压缩备份文件异常:" + e.Message.ToString());
+                }
+            }
             return string.Empty;
         }
 
