@@ -50,8 +50,9 @@ namespace DAL
                 }
                 return ruleinfos.Count > 0 ? ruleinfos[0] : null;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                PublicClass.log(e.Message);
                 return null;
             }
 
@@ -94,8 +95,9 @@ namespace DAL
                 DataTable dt = SQLiteHelperClass.ExecuteQuery(sql, parameters);
                 return BackRuleToList(dt);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                PublicClass.log(e.Message);
                 return null;
             }
 
@@ -224,6 +226,8 @@ namespace DAL
             int ba = ro.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_backrule where id = @id", new SQLiteParameter("@id", "rule"+System.DateTime.Now.Date.ToString("yyyyMMdd")+ba)))
+                    ba = ro.Next(1000, 9999);
                 string sql = "INSERT INTO t_backrule (id, sitename, backtype, backfre, backto,backdb, backdate, backtime)VALUES (@id, @sitename, @backtype, @backfre, @backto,@backdb, @backdate, @backtime)";
                 SQLiteParameter[] parameters =
                 { 
@@ -240,8 +244,9 @@ namespace DAL
                 int a = SQLiteHelperClass.ExecuteNonQuery(sql, parameters);
                 return a;
             }
-            catch
+            catch (Exception e)
             {
+                PublicClass.log(e.Message);
                 return 0;
             }
         }
@@ -516,6 +521,8 @@ namespace DAL
             int ba = ro.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_dbbackrule where id = @id", new SQLiteParameter("@id", "dbrule"+System.DateTime.Now.Date.ToString("yyyyMMdd")+ba)))
+                    ba = ro.Next(1000, 9999);
                 string sql = "INSERT INTO t_dbbackrule (id, dbname,dbtype, backtype, weekdays, backto, backtime)VALUES (@id, @dbname,@dbtype, @backtype, @weekdays, @backto, @backtime)";
                 SQLiteParameter[] parameters =
                 { 
