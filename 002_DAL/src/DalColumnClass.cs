@@ -103,6 +103,8 @@ namespace DAL
             int ba = ro.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_column where id = @id", new SQLiteParameter("@id", "menu"+System.DateTime.Now.Date.ToString("yyyyMMdd")+ba)))
+                    ba = ro.Next(1000, 9999);
                 string sql = "INSERT INTO t_column (id, menuname, parentid, pageurl, iconurl, menuorder, creattime)VALUES (@id, @menuname, @parentid, @pageurl, @iconurl, @menuorder, @creattime)";
                 SQLiteParameter[] parameters =
                 { 
@@ -118,8 +120,9 @@ namespace DAL
 
                 return SQLiteHelperClass.ExecuteNonQuery(sql, parameters);
             }
-            catch
+            catch (Exception e)
             {
+                Console.WriteLine(e.Message);
                 return 0;
             }
         }
