@@ -26,6 +26,8 @@ namespace DAL
             
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_group where id = @id", new SQLiteParameter("@id", "fz" + DateTime.Now.Date.ToString("yyyyMMdd") + index)))
+                    index = rnd.Next(1000, 9999);
                 string strSql = @"INSERT INTO t_group (id, groupname)VALUES (@id, @groupname)";
                 SQLiteParameter[] parameters = { 
                                            new SQLiteParameter("@id","fz" + DateTime.Now.Date.ToString("yyyyMMdd") + index),  

@@ -180,8 +180,17 @@ namespace DataTests
             ResetDb();
             AddSite("site1", @"D:\web\site1");
             AddSite("site2", @"D:\web\site2");
-            Assert.Equal(1, BLLGroupClass.AddGroup("客户A"));
-            Assert.Equal(1, BLLGroupClass.AddGroup("客户B"));
+            // Both groups draw the same random number on one day: the second still gets its own id.
+            Common.PublicClass.rnd = new RepeatingRandom(1234);
+            try
+            {
+                Assert.Equal(1, BLLGroupClass.AddGroup("客户A"));
+                Assert.Equal(1, BLLGroupClass.AddGroup("客户B"));
+            }
+            finally
+            {
+                Common.PublicClass.rnd = new Random();
+            }
             Assert.True(BLLGroupClass.GetGroupByName("客户A"));
             string[] ids = BLLGroupClass.GetListAll().Rows.Cast<DataRow>().OrderBy(r => (string)r["groupname"]).Select(r => (string)r["id"]).ToArray();
             string site1 = BLLSiteClass.GetSiteBySName("site1").id;
@@ -260,6 +269,14 @@ namespace DataTests
             Assert.Equal("ak;sk;cloud", GetSysClass.readBindUser());
             Assert.Equal("rootpw", GetSysClass.GetSysData()[0].sys_root);
             Assert.Null(BLLSystemSetClass.GetEntityByID("sys1002"));
+        }
+
+        // Gives the same number the first two times, then random ones.
+        class RepeatingRandom : Random
+        {
+            int value, left = 2;
+            public RepeatingRandom(int value) { this.value = value; }
+            public override int Next(int minValue, int maxValue) { return left-- > 0 ? value : base.Next(minValue, maxValue); }
         }
     }
 }
