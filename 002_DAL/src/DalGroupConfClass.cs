@@ -98,6 +98,8 @@ namespace DAL
             
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_groupconf where id = @id", new SQLiteParameter("@id", "conf" + DateTime.Now.Date.ToString("yyyyMMdd") + index)))
+                    index = rnd.Next(1000, 9999);
                 string strSql = @"INSERT INTO t_groupconf (id, groupid, proid, protype)VALUES (@id, @groupid, @proid, @protype)";
                 SQLiteParameter[] parameters = { 
                                            new SQLiteParameter("@id","conf" + DateTime.Now.Date.ToString("yyyyMMdd") + index),  
