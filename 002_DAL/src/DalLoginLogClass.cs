@@ -24,6 +24,8 @@ namespace DAL
             
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_loginlog where id = @id", new SQLiteParameter("@id", "log" + DateTime.Now.Date.ToString("yyyyMMdd") + index)))
+                    index = rnd.Next(1000, 9999);
                 string strSql = @"INSERT INTO t_loginlog (id, username, userip, loginstate,logintime)VALUES (@id,@username,@userip,@loginstate,@logintime)";
                 SQLiteParameter[] parameters = { 
                                            new SQLiteParameter("@id","log" + DateTime.Now.Date.ToString("yyyyMMdd") + index), 
