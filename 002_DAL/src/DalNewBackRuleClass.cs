@@ -13,6 +13,8 @@ namespace DAL
         {
             Random rd = Common.PublicClass.rnd;
             int num = rd.Next(1000, 9999);
+            while (GetNewBackRuleByID("rule" + DateTime.Now.Date.ToString("yyyyMMdd") + num) != null)
+                num = rd.Next(1000, 9999);
             try
             {
                 string sql = "INSERT INTO t_newbackrule (id, rulevalue, ruletype, backfre, backtype,backto, backdate, backtime)VALUES (@id, @rulevalue, @ruletype, @backfre, @backtype,@backto, @backdate, @backtime)";
