@@ -19,6 +19,8 @@ namespace DAL
             int num = rd.Next(1000, 9999);
             try
             {
+                while (Common.SQLiteHelperClass.Exists("select * from t_operatelog where id = @id", new SQLiteParameter("@id", "log" + DateTime.Now.Date.ToString("yyyyMMdd") + num)))
+                    num = rd.Next(1000, 9999);
                 string sql = "INSERT INTO t_operatelog (id,operateuser, operateip, operatetype, operatedetail,operatetime)VALUES (@id,@operateuser, @operateip,@operatetype,@operatedetail,@operatetime)";
                 SQLiteParameter[] parameters = new SQLiteParameter[] {
             new SQLiteParameter("@id" ,"log" + DateTime.Now.Date.ToString("yyyyMMdd") + num),
