@@ -22,6 +22,8 @@ namespace DAL
             int num = rd.Next(1000, 9999);
             try
             {
+                while (Common.SQLiteHelperClass.Exists("select * from t_post where id = @id", new SQLiteParameter("@id", "post" + DateTime.Now.Date.ToString("yyyyMMdd") + num)))
+                    num = rd.Next(1000, 9999);
                 string sql = "INSERT INTO t_post (id, postname, postmemo, creattime)VALUES (@id, @postname, @postmemo, @creattime)";
                 SQLiteParameter[] parameters = new SQLiteParameter[] {
             new SQLiteParameter("@id" ,"post" + DateTime.Now.Date.ToString("yyyyMMdd") + num),
@@ -104,7 +106,7 @@ namespace DAL
                     T_Post post = new T_Post();
                     post.id = (string)row["id"];
                     post.postname = (string)row["postname"];
-                    post.postmemo = (string)row["postmemo"];
+                    post.postmemo = row["postmemo"] as string;
                     postlist.Add(post);
                 }
                 return postlist.Count > 0 ? postlist[0] : null;
