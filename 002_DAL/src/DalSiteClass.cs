@@ -83,8 +83,8 @@ namespace DAL
         //------------------------------------------------------------------------------------------
         public static bool GetSiteBySiteName(string sitename)
         {
-            // Existence check by exact name. Any exception is swallowed and reported as false, so
-            // a database failure looks the same to callers as "no site by that name".
+            // Existence check by exact name. Any exception is logged and passed on to the caller,
+            // so a database failure is not read as "no site by that name".
             try
             {
                 string strsql = "select * from t_site where sitename = @sitename";
@@ -93,9 +93,10 @@ namespace DAL
             };
                 return SQLiteHelperClass.Exists(strsql, para);
             }
-            catch
+            catch (Exception ex)
             {
-                return false;
+                PublicClass.log(ex.Message);
+                throw;
             }
         }
         //------------------------------------------------------------------------------------------
@@ -379,6 +380,8 @@ as conf on site.id=conf.proid where ");
             int mdnum = rnd.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_site where id = @id", new SQLiteParameter("@id", "site"+DateTime.Now.Date.ToString("yyyyMMdd")+mdnum)))
+                    mdnum = rnd.Next(1000, 9999);
                 string strsql = @"INSERT INTO t_site (id, siteid, sitename, siteport, sitedns, sitednslist, sitepath, sitestate, isicc, iccs, bucekt,htapath,closet, 
 ftptype, ftppwd, phpver,uname,ftpname,txemail,siteremarks,crtdate,isopentx,
 duedate,defaultpage,aspchk
@@ -473,10 +476,11 @@ isopentx=@isopentx,duedate=@duedate,defaultpage=@defaultpage,aspchk=@aspchk  whe
                 // more than 1 when names repeat.
                 return SQLiteHelperClass.ExecuteNonQuery(strsql, para);
             }
-            catch 
+            catch (Exception ex)
             {
-                // Any exception is swallowed without logging and reported as 0, the same value as
+                // Any exception is logged and reported as 0, the same value as
                 // "no row matched".
+                PublicClass.log(ex.Message);
                 return 0;
             }
         }
@@ -899,14 +903,14 @@ where sitename = @sitename";
             List<T_Site> list = new List<T_Site>();
             // W3SVC's children include nodes other than web sites, hence the schema-class filter
             // below.
-            DirectoryEntry root = new DirectoryEntry(@"IIS://localhost/W3SVC");
-
+            using (DirectoryEntry root = new DirectoryEntry(@"IIS://localhost/W3SVC"))
             try
             {
                 foreach (DirectoryEntry site in root.Children)
                 {
                     // Only entries of class IIsWebServer are sites. Their entry Name becomes
                     // siteid.
+                    using (site)
                     if (site.SchemaClassName.Equals("IIsWebServer", StringComparison.OrdinalIgnoreCase))
                     {
                         // Sites with no ServerBindings value are skipped entirely.
