@@ -50,8 +50,9 @@ namespace DAL
                 }
                 return list.Count>0?list[0]:null ;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                PublicClass.log(e.Message);
                 return null;
             }
         }
