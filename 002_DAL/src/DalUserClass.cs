@@ -44,8 +44,9 @@ namespace DAL
                 }
                 return list.Count>0?list[0]:null ;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                PublicClass.log(e.Message);
                 return null;
             }
         }
@@ -177,6 +178,8 @@ namespace DAL
             var num = ran.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_user where id = @id", new SQLiteParameter("@id", "user"+DateTime.Now.Date.ToString("yyyyMMdd")+num)))
+                    num = ran.Next(1000, 9999);
                 string strSql = "INSERT INTO t_user (id, uname, upwd, username,upost,slxz,sitenum,dbnum,ftpnum,creattime)VALUES (@id, @uname, @upwd, @username,@upost,@slxz,@sitenum,@dbnum,@ftpnum,@creattime)";
                 SQLiteParameter[] parameters = new SQLiteParameter[]
                 {
@@ -193,8 +196,9 @@ namespace DAL
                 };
                 return SQLiteHelperClass.ExecuteNonQuery(strSql, parameters);
             }
-            catch
+            catch (Exception e)
             {
+                PublicClass.log(e.Message);
                 return 0;
             }
         }
