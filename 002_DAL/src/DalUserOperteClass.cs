@@ -78,6 +78,8 @@ namespace DAL
                     var num=ran.Next(1000,9999);
                     try
                     {
+                        while (SQLiteHelperClass.Exists("select * from t_useroperte where id = @id", new SQLiteParameter("@id", "operte" + DateTime.Now.Date.ToString("yyyyMMdd") + num)))
+                            num = ran.Next(1000, 9999);
                         string strSql = "INSERT INTO T_UserOperte (id, usertype, columnid, additem,edititem,delitem)VALUES (@id, @usertype, @columnid, @additem,@edititem,@delitem)";
                         SQLiteParameter[] parameters = new SQLiteParameter[]{
                 new SQLiteParameter("@id","operte"+DateTime.Now.Date.ToString("yyyyMMdd")+num),
