@@ -39,6 +39,7 @@ namespace ImageCloudService
         }
         public static bool runiisredirect = false;
         public static bool runresetservicepath = false;
+        private static readonly object iisRedirectLock = new object();
 
         /// <summary>
         /// 检查命令行参数中是否包含命令分隔符等特殊字符
@@ -233,7 +234,7 @@ namespace ImageCloudService
                                 if (deChild.SchemaClassName == "IIsFilter")
                                 {
                                     PublicClass.log("进入循环判断IIsFilter");
-                                    if (deChild.Name == "ISAPI_Rewrite3")
+                                    if (deChild.Name == "ISAPI_Rewrite")
                                     {
                                         rewrite = deChild;
                                         PublicClass.log("rewrite:" + rewrite.ToString());
@@ -303,6 +304,11 @@ namespace ImageCloudService
                         return ex.Message.ToString();
                     }
                     subkey.Close();
+                    if (filepath == null)
+                    {
+                        PublicClass.log("未找到ISAPI_Rewrite安装目录");
+                        return "未找到ISAPI_Rewrite安装目录";
+                    }
 
                     try
                     {//写入文件  
@@ -318,9 +324,9 @@ namespace ImageCloudService
                         {
                             File.Delete(filepath + @"\httpd.conf");
                         }
-                        File.Copy(@"rewrite\ISAPI_Rewrite.dll", filepath + @"\ISAPI_Rewrite.dll", true);
-                        File.Copy(@"rewrite\ISAPI_RewriteSnapin.dll", filepath + @"\ISAPI_RewriteSnapin.dll", true);
-                        File.Copy(@"rewrite\httpd.conf", filepath + @"\httpd.conf", true);
+                        File.Copy(path + @"rewrite\ISAPI_Rewrite.dll", filepath + @"\ISAPI_Rewrite.dll", true);
+                        File.Copy(path + @"rewrite\ISAPI_RewriteSnapin.dll", filepath + @"\ISAPI_RewriteSnapin.dll", true);
+                        File.Copy(path + @"rewrite\httpd.conf", filepath + @"\httpd.conf", true);
                     }
                     catch (Exception ex)
                     {
@@ -347,7 +353,9 @@ namespace ImageCloudService
                             rewrite.InvokeSet("FilterPath", new object[] { filepath + @"\ISAPI_Rewrite.dll" });
                             rewrite.InvokeSet("FilterDescription", new object[] { "ISAPI_Rewrite v3.0" });
                             rewrite.CommitChanges();
-                            iisParentRoot.InvokeSet("FilterLoadOrder", new object[] { "ISAPI_Rewrite3" });
+                            object order = iisParentRoot.Properties["FilterLoadOrder"].Value;
+                            string loadOrder = order == null ? "" : order.ToString();
+                            iisParentRoot.InvokeSet("FilterLoadOrder", new object[] { loadOrder.Length > 0 ? loadOrder + ",ISAPI_Rewrite" : "ISAPI_Rewrite" });
                             iisParentRoot.CommitChanges();
                             string[] cmdiisreset = { "iisreset" };
                             PublicClass.Cmd(cmdiisreset);
@@ -583,11 +591,14 @@ namespace ImageCloudService
         public static string startsubservice(string path)
         {
             setClick(2, 8);
-            if (!runiisredirect)
+            lock (iisRedirectLock)
             {
-                runiisredirect = true;
-                System.Threading.Thread iissetthread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(ImageCloudClass.setIISRedirect));
-                iissetthread.Start(AppDomain.CurrentDomain.BaseDirectory);
+                if (!runiisredirect)
+                {
+                    runiisredirect = true;
+                    System.Threading.Thread iissetthread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(ImageCloudClass.setIISRedirect));
+                    iissetthread.Start(AppDomain.CurrentDomain.BaseDirectory);
+                }
             }
             try
             {
