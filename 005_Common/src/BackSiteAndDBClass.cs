@@ -54,7 +54,10 @@ namespace Common
                 }
                 return backupurl;
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                PublicClass.log("备份站点异常：" + ex.Message);
+            }
             return String.Empty;
         }
 
@@ -84,7 +87,7 @@ namespace Common
                 }
                 DateTime currentTime = DateTime.Now;
                 String port = PublicClass.GetMySQLPort();
-                String connStr = "server = localhost; user id = " + username + "; password = '" + password + "';port='" + port + "';";
+                String connStr = new MySqlConnectionStringBuilder { Server = "localhost", UserID = username, Password = password }.ConnectionString + ";port='" + port + "';";
                 MySqlConnection conn = null;
                 String rootpath = String.Empty;
                 try
@@ -112,7 +115,7 @@ namespace Common
                 }
                 finally
                 {
-                    conn.Close();
+                    if (conn != null) conn.Close();
                 }
                 if (!rootpath.EndsWith(@"\")) rootpath += @"\";
                 //备份文件路径
@@ -150,8 +153,10 @@ namespace Common
                 }
                 return backupurl;
             }
-            catch
-            { }
+            catch (System.Exception ex)
+            {
+                PublicClass.log("备份数据库异常：" + ex.Message);
+            }
             return String.Empty;
 
         }
@@ -163,7 +168,7 @@ namespace Common
             {
                 DateTime currentTime = DateTime.Now;
                 String port = PublicClass.GetMySQLPort();
-                String connStr = "server = localhost; user id = " + username + "; password = '" + password + "';port='" + port + "';";
+                String connStr = new MySqlConnectionStringBuilder { Server = "localhost", UserID = username, Password = password }.ConnectionString + ";port='" + port + "';";
                 MySqlConnection conn = null;
                 String rootpath = String.Empty;
                 try
@@ -191,7 +196,7 @@ namespace Common
                 }
                 finally
                 {
-                    conn.Close();
+                    if (conn != null) conn.Close();
                 }
                 if (!rootpath.EndsWith(@"\")) rootpath += @"\";
                 //备份文件路径
@@ -203,11 +208,9 @@ namespace Common
 
                 return true;
             }
-            catch
-
+            catch (System.Exception ex)
             {
-
-
+                PublicClass.log("备份数据库异常：" + ex.Message);
             }
             return false;
         }
