@@ -307,13 +307,14 @@ namespace Common
             // BackupConfig from the first child of BackupDB only. A target counts when its type
             // attribute is webdb. Missing attributes read as empty strings through GetAttribute,
             // and any failure makes the method return null.
+            XmlReader reader = null;
             try
             {
                 XmlDocument doc = new XmlDocument();
                 XmlReaderSettings settings = new XmlReaderSettings();
                 ////忽略文档里面的注释
                 settings.IgnoreComments = true;
-                XmlReader reader = XmlReader.Create(AppDomain.CurrentDomain.BaseDirectory + "backupdb.xml", settings);
+                reader = XmlReader.Create(AppDomain.CurrentDomain.BaseDirectory + "backupdb.xml", settings);
                 doc.Load(reader);
                 XmlNode nrules = doc.SelectSingleNode("//BackupDB");
                 XmlNodeList ndbs = nrules.ChildNodes;//获取BACKUPDB控制下的节点列表
@@ -351,6 +352,13 @@ namespace Common
             }
             catch
             {
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
             }
 
             return null;
@@ -926,6 +934,7 @@ namespace Common
                     }
                     // backup.xml is written back whenever the default rule exists, whether or not
                     // the rule was removed.
+                    reader.Close();
                     doc.Save(AppDomain.CurrentDomain.BaseDirectory + "backup.xml");
                 }
             }
@@ -945,6 +954,8 @@ namespace Common
         }
         #endregion
 
+        private static readonly object logLock = new object();
+
         /// <summary>
         /// 写入日志
         /// </summary>
@@ -955,7 +966,7 @@ namespace Common
             // day (yyyy-MM-dd.log) in the log folder under the base directory. FileMode.Append
             // creates the file when it is missing, but not the folder. Example: message "x" logged
             // at 14:05:09 becomes "[14:05:09] x".
-            lock (AppDomain.CurrentDomain.BaseDirectory + "log")
+            lock (logLock)
             {
                 string filename = string.Format("{0}\\{1}.log", AppDomain.CurrentDomain.BaseDirectory + "log", DateTime.Now.ToString("yyyy-MM-dd"));
                 FileStream stream = new FileStream(filename, FileMode.Append);
@@ -983,11 +994,11 @@ namespace Common
                 {
                     log("开始移除节点 ");
                     nrule.ParentNode.RemoveChild(nrule);
-                    XmlNode nrulechild = nrules.SelectSingleNode("//rule");
+                    XmlNode nrulechild = nrules.SelectSingleNode("rule[@name='default']");
                     if (nrulechild != null)
                     {
                         log("节点没有移除");
-                        nrule.ParentNode.RemoveChild(nrule);
+                        nrulechild.ParentNode.RemoveChild(nrulechild);
                     }
                 }
                 doc.Save(AppDomain.CurrentDomain.BaseDirectory + "backup.xml");
