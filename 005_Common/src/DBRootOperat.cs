@@ -52,6 +52,7 @@ namespace Common
             {
                 //关闭连接
                 mySqlConnection.Close();
+                rint = -1;
             }
             return rint;
         }
@@ -325,6 +326,7 @@ namespace Common
                 {
                     for (int i = 0; i < sqlstr.Length; i++)
                     {
+                        if (sqlstr[i].Trim() == "") continue;
                         sql = sql + " grant all privileges on " + QuoteMySqlName(sqlstr[i]) + ".* to '" + EscapeMySql(dbuser) + "'@'" + EscapeMySql(yc) + "' ;flush privileges;";
                     }
                 }
@@ -899,6 +901,7 @@ namespace Common
             catch
             {
                 myConn.Close();
+                throw;
             }
             return strlist;
         }
@@ -1141,6 +1144,10 @@ namespace Common
                 string[] backname = filedata.Split(',');
                 string apath = getSqlDataPath1(dbname);
                 string[] dbdatapath = apath.Split(',');
+                if (backname.Length < 2 || dbdatapath.Length < 2)
+                {
+                    return "无法读取备份文件或数据库文件信息";
+                }
                 string cmdLine = "  USE master;  RESTORE DATABASE {0} FROM DISK = '{1}'  with replace, MOVE '{2}' TO '{3}', MOVE '{4}' TO '{5}'  ";
                 string dbSql = string.Format(cmdLine, QuoteMsSqlName(dbnames), EscapeLiteral(backfiles), EscapeLiteral(backname[0]), EscapeLiteral(dbdatapath[0]), EscapeLiteral(backname[1]), EscapeLiteral(dbdatapath[1]));
                 SqlConnection dbConn = new SqlConnection(conninfo);
@@ -1216,8 +1223,9 @@ namespace Common
                     datacmd.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                PublicClass.log("读取备份文件列表时：" + ex.Message);
                 if (string.IsNullOrEmpty(File)) return string.Empty;
             }
             finally
@@ -1290,20 +1298,22 @@ namespace Common
                 //下载数据
                 HttpWebRequest wReq = (HttpWebRequest)WebRequest.Create(url);
                 wReq.Timeout = 5000;
-                HttpWebResponse wResq = (HttpWebResponse)wReq.GetResponse();
-                Stream s = wResq.GetResponseStream();
-                Stream stream = new FileStream(path1, FileMode.Create);
-                byte[] bArr = new byte[1024];
-                int size = s.Read(bArr, 0, (int)bArr.Length);
-                while (size > 0)
+                using (HttpWebResponse wResq = (HttpWebResponse)wReq.GetResponse())
+                using (Stream s = wResq.GetResponseStream())
+                using (Stream stream = new FileStream(path1, FileMode.Create))
                 {
-                    Application.DoEvents();
-                    stream.Write(bArr, 0, size);
-                    size = s.Read(bArr, 0, (int)bArr.Length);
-                    Application.DoEvents();
+                    byte[] bArr = new byte[1024];
+                    int size = s.Read(bArr, 0, (int)bArr.Length);
+                    while (size > 0)
+                    {
+                        Application.DoEvents();
+                        stream.Write(bArr, 0, size);
+                        size = s.Read(bArr, 0, (int)bArr.Length);
+                        Application.DoEvents();
+                    }
+                    stream.Close();
+                    s.Close();
                 }
-                stream.Close();
-                s.Close();
 
                 //解压文件
                 ZipClass.UnZip(path1, upath1);
@@ -1340,7 +1350,7 @@ namespace Common
                     string Servername = Dns.GetHostName();
                     mssqlExample = Servername + "\\" + sqlstr1x;
                 }
-                int pos = dbpath.IndexOf('.');
+                int pos = dbpath.LastIndexOf('.');
                 int pos1 = dbpath.LastIndexOf('\\');
                 string dbfilelogpath = dbpath.Substring(0, pos);
                 string dbfilepath = dbpath.Substring(pos1 + 1, pos - pos1 - 1);
