@@ -77,21 +77,28 @@ namespace Common
                 long totalBytes = myrp.ContentLength;
                 Stream st = myrp.GetResponseStream();
                 Stream so = new FileStream(filesavepath, FileMode.Create);
-                long totalDownloadedByte = 0;
-                byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                try
                 {
-                    totalDownloadedByte = osize + totalDownloadedByte;
-                    so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    long totalDownloadedByte = 0;
+                    byte[] by = new byte[1024];
+                    int osize = st.Read(by, 0, (int)by.Length);
+                    while (osize > 0)
+                    {
+                        totalDownloadedByte = osize + totalDownloadedByte;
+                        so.Write(by, 0, osize);
+                        osize = st.Read(by, 0, (int)by.Length);
+                    }
                 }
-                so.Close();
-                st.Close();
+                finally
+                {
+                    so.Close();
+                    st.Close();
+                    myrp.Close();
+                }
             }
             catch
             {
-
+                throw;
             }
         }
         public static bool NetDownloadFile(string fileurl, string filesavepath)
@@ -110,17 +117,24 @@ namespace Common
                 long totalBytes = myrp.ContentLength;
                 Stream st = myrp.GetResponseStream();
                 Stream so = new FileStream(filesavepath, FileMode.Create);
-                long totalDownloadedByte = 0;
-                byte[] by = new byte[1024 * 10];
-                int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                try
                 {
-                    totalDownloadedByte = osize + totalDownloadedByte;
-                    so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    long totalDownloadedByte = 0;
+                    byte[] by = new byte[1024 * 10];
+                    int osize = st.Read(by, 0, (int)by.Length);
+                    while (osize > 0)
+                    {
+                        totalDownloadedByte = osize + totalDownloadedByte;
+                        so.Write(by, 0, osize);
+                        osize = st.Read(by, 0, (int)by.Length);
+                    }
                 }
-                so.Close();
-                st.Close();
+                finally
+                {
+                    so.Close();
+                    st.Close();
+                    myrp.Close();
+                }
                 return true;
             }
             catch (Exception e)
@@ -194,7 +208,7 @@ namespace Common
                 itemHtml = itemHtml.Replace("zzidcpath", mypath);
                 texts.Close();
                 file.Close();
-                System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Write);
+                System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Truncate, System.IO.FileAccess.Write);
                 StreamWriter sw = new System.IO.StreamWriter(stream);
                 sw.WriteLine(itemHtml);
                 sw.Close();
@@ -237,6 +251,7 @@ namespace Common
             }
             catch
             {
+                throw;
             }
         }
         public static void phpdll()
@@ -247,7 +262,8 @@ namespace Common
                 {
                     string O_path1 = "msvcr71.dll";
                     string N_path1 = "C:\\Windows\\SysWOW64\\" + "msvcr71.dll";
-                    File.Copy(O_path1, N_path1, false);
+                    if (!File.Exists(N_path1))
+                        File.Copy(O_path1, N_path1, false);
                 }
                 if (Directory.Exists("C:\\WINDOWS\\system32"))
                 {
@@ -296,7 +312,7 @@ namespace Common
                 }
                 else if (type == 3)
                 {
-                    keyForVersion = key.OpenSubKey(@"SOFTWARE\Microsoft\DevDiv\VC\Servicing\12.0", true);
+                    keyForVersion = key.OpenSubKey(@"SOFTWARE\Microsoft\DevDiv\VC\Servicing\14.0", true);
                 }
                 else
                 {
@@ -304,7 +320,7 @@ namespace Common
                 }
             }
             if (keyForVersion == null) return false;
-            else return checkvcversion();
+            else return type == 2 || type == 3 || checkvcversion();
         }
 
         public static bool checkvcversion()
@@ -328,6 +344,7 @@ namespace Common
                 {
                     regkeyUninstall1 = key.OpenSubKey(strSubKeyName);
                     objDisplayName = regkeyUninstall1.GetValue("DisplayName");
+                    regkeyUninstall1.Close();
                     if (objDisplayName != null)
                     {
                         if (objDisplayName.ToString().Contains("Microsoft Visual C++ 2008") && objDisplayName.ToString().Contains("x86"))
@@ -762,6 +779,8 @@ namespace Common
                     ip = strList.Substring(startx, 15);
                     string str = ip.Replace("]", "").Replace(" ", "");
                     ip = str;
+                    sr.Close();
+                    resStream.Close();
                 }
                 catch
                 {

@@ -83,7 +83,14 @@ namespace NewSetup
 
         private void btnclearc_Click(object sender, EventArgs e)
         {
-            clearc();
+            try
+            {
+                clearc();
+            }
+            finally
+            {
+                WaitFormService.Close();
+            }
         }
          public void clearc()
          {
@@ -116,7 +123,14 @@ namespace NewSetup
 
          private void btntask_Click(object sender, EventArgs e)
          {
-             openprocess();
+             try
+             {
+                 openprocess();
+             }
+             finally
+             {
+                 WaitFormService.Close();
+             }
          }
 
          public void openprocess()
@@ -192,6 +206,7 @@ namespace NewSetup
              }
              catch (Exception)
              {
+                 WaitFormService.Close();
              }
 
          }
@@ -268,6 +283,7 @@ namespace NewSetup
              }
              catch
              {
+                 WaitFormService.Close();
              }
          }
         }
