@@ -164,8 +164,9 @@ namespace BLL
                 {
                     //filezilla家目录
                     //注册表查找FileZilla的安装目录
-                    RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server", true);
+                    RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server", false);
                     string aa = regKey.GetValue("ImagePath").ToString().Substring(0, regKey.GetValue("ImagePath").ToString().LastIndexOf("\\")) + "\\FileZilla Server.xml\"";
+                    regKey.Close();
                     string readPath = aa.Replace("\"", "");
                     if (System.IO.File.Exists(readPath))
                     {
@@ -222,6 +223,7 @@ namespace BLL
                             {
                                 if (u == a.Split(',')[0])
                                 {
+                                    dburlist.Add(a.Split(',')[0]);
                                     bool flag = false;
                                     for (int i = 0; i < dblist.Count; i++)
                                     {
@@ -242,12 +244,12 @@ namespace BLL
                                     }
                                 }
                             }
-                            foreach (T_FTP f in dblist)
+                        }
+                        foreach (T_FTP f in dblist)
+                        {
+                            if (!dburlist.Contains(f.ftpuser))
                             {
-                                if (!dburlist.Contains(f.ftpuser))
-                                {
-                                    DeleteByFtpName(f.ftpuser, "ms");
-                                }
+                                DeleteByFtpName(f.ftpuser, "ms");
                             }
                         }
                     }
