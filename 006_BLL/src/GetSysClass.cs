@@ -75,10 +75,11 @@ namespace BLL
                 if (isStart)
                 {
                     string siteid = PublicClass.GetWebSiteNum(filename);
-                    DirectoryEntry deSite = new DirectoryEntry(string.Format("IIS://localhost/w3svc/{0}", siteid));
-
-                    //获知站点物理路径
-                    sitepath = DalSiteClass.GetWebsitePhysicalPath(deSite);
+                    using (DirectoryEntry deSite = new DirectoryEntry(string.Format("IIS://localhost/w3svc/{0}", siteid)))
+                    {
+                        //获知站点物理路径
+                        sitepath = DalSiteClass.GetWebsitePhysicalPath(deSite);
+                    }
                 }
                 else
                 {
@@ -226,7 +227,7 @@ namespace BLL
             //读取系统配置文件
             T_SystemSet system = BLLSystemSetClass.GetEntityByID("sys1001");
             string result = "", ak = "", sk = "";
-            if (!string.IsNullOrEmpty(system.sys_access) && !string.IsNullOrEmpty(system.sys_secret) && !string.IsNullOrEmpty(system.clouduname))
+            if (system != null && !string.IsNullOrEmpty(system.sys_access) && !string.IsNullOrEmpty(system.sys_secret) && !string.IsNullOrEmpty(system.clouduname))
             {
                 ak = system.sys_access;
                 sk = system.sys_secret;
@@ -280,11 +281,11 @@ namespace BLL
                     string filenames = "";
                     //备份网站并返回书档桶
                     string bktstr = CloudUtil.webBackup(ak, sk,bindname);
-                    string json = CloudUtil.getAllFile(ak, sk, bktstr, db + "数据库备份");
                     if (string.IsNullOrEmpty(bktstr))
                     {
                         return "";
                     }
+                    string json = CloudUtil.getAllFile(ak, sk, bktstr, db + "数据库备份");
                     if (json != null)
                     {
                         Common.ResultModel.AllFileResult rslt = Common.ResultModel.AllFileResult.DesAllFileResultJson(json);
