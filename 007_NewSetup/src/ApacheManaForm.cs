@@ -56,6 +56,7 @@ namespace NewSetup
             }
             if (!b)
             {
+                serverpath = PublicClass.GetServicePathStatic(servername);
                 this.btnstar.Enabled = true;
                 this.btnstop.Enabled = false;
             }
@@ -176,8 +177,10 @@ namespace NewSetup
                 }
                 xmldoc.Save(Application.StartupPath + "\\apachepro.xml");
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         /// <summary>
         /// 同步更新配置文件
@@ -233,7 +236,7 @@ namespace NewSetup
                                 string[] arr = allvirtualcontent.Split(',');
                                 if (plist[j].proPort != arr[2] || plist[j].proPath != arr[1])
                                 {
-                                    this.appendapachexml(ConfdirList[n], "localhost:" + arr[2], arr[2], arr[1], "", "", null);
+                                    this.appendapachexml(ConfdirList[n], (string.IsNullOrEmpty(plist[j].proDns) || plist[j].proDns.Contains("localhost:")) ? "localhost:" + arr[2] : plist[j].proDns, arr[2], arr[1], plist[j].ftpType, plist[j].ftpPwd, null);
                                 }
                             }
                             break;
@@ -303,7 +306,9 @@ namespace NewSetup
                 xmldoc.Save(Application.StartupPath + "\\apachepro.xml");
             }
             catch
-            { }
+            {
+                throw;
+            }
         }
 
         /// <summary>
@@ -353,7 +358,9 @@ namespace NewSetup
                 xmldoc.Save(Application.StartupPath + "\\apachepro.xml");
             }
             catch
-            { }
+            {
+                throw;
+            }
         }
         /// <summary>
         /// 修改端口号
@@ -627,7 +634,9 @@ namespace NewSetup
                 }
             }
             catch
-            { }
+            {
+                throw;
+            }
         }
         /// <summary>
         /// 获取某个节点信息
@@ -840,7 +849,7 @@ namespace NewSetup
         {
             try
             {
-                if (dgwProjectList.Rows.Count > 0)
+                if (dgwProjectList.Rows.Count > 0 && e.RowIndex >= 0)
                 {
                     if (dgwProjectList.Columns[e.ColumnIndex].GetType() == typeof(DataGridViewLinkColumn))
                     {
