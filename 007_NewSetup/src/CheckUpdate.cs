@@ -56,6 +56,7 @@ namespace NewSetup
                             }
                         }
                         Process.Start(Application.StartupPath + "\\update.exe");
+                        return "已启动更新程序，请按提示完成升级";
                     }
                     else
                     {
