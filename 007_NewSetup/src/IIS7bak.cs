@@ -30,7 +30,7 @@ namespace NewSetup
         {
             // Rejects any character from Path.GetInvalidFileNameChars, which includes the double
             // quote, and any '%', because the name is placed inside quoted command text.
-            return name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && name.IndexOf('%') < 0;
+            return name.Length > 0 && name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && name.IndexOf('%') < 0;
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace NewSetup
         /// </summary>
         private void btnbak_Click(object sender, EventArgs e)
         {
-            if (!IsSafeName(txtbakname.Text))
+            if (!IsSafeName(txtbakname.Text) || txtbakpath.Text.Length == 0)
             {
                 MessageBox.Show("路径错误，请重新选择");
                 return;
