@@ -113,7 +113,7 @@ namespace NewSetup
                                  }
                                  else
                                  {
-                                     if ((siteurl.Split(':'))[1] == "80")
+                                     if ((siteurl.Split(';')[0].Split(':'))[1] == "80")
                                      {
                                          siteurl = (siteurl.Split(':'))[0];
                                      }
@@ -259,6 +259,12 @@ namespace NewSetup
                 sms.ShowDialog();
                 bindcom();
                 comspacename.Text = storename;
+            }
+            else
+            {
+                ShowMsg sms = new ShowMsg(arr[1], "温馨提示", false, false);
+                sms.Location = SiteManage.GetFormPoint((MainForm)this.TopLevelControl, sms);
+                sms.ShowDialog();
             }
         }
         public string bucketCreate( string bucketName)
@@ -424,6 +430,10 @@ namespace NewSetup
                                 sms.Location = SiteManage.GetFormPoint((MainForm)this.TopLevelControl, sms);
                                 sms.ShowDialog();
                             }
+                        }
+                        else
+                        {
+                            WaitFormService.Close();
                         }
                     }
                 }
