@@ -118,7 +118,7 @@ namespace NewSetup
 			this.btnsys.BackColor = this.leavecolor;
 			this.picsys.Image = Resources._20160616img4;
 			WebSiteLeft websiteLeft = new WebSiteLeft("2");
-			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Clear();
+			this.ClearPanel1();
 			websiteLeft.Dock = DockStyle.Fill;
 			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Add(websiteLeft);
 		}
@@ -134,7 +134,7 @@ namespace NewSetup
 			this.btnsys.BackColor = this.leavecolor;
 			this.picsys.Image = Resources._20160616img4;
 			WebSiteLeft websiteLeft = new WebSiteLeft("2");
-			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Clear();
+			this.ClearPanel1();
 			websiteLeft.Dock = DockStyle.Fill;
 			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Add(websiteLeft);
 		}
@@ -153,7 +153,7 @@ namespace NewSetup
 			if (flag)
 			{
 				ImageCloudLeft imageCloudLeft = new ImageCloudLeft();
-				((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Clear();
+				this.ClearPanel1();
 				imageCloudLeft.Dock = DockStyle.Fill;
 				((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Add(imageCloudLeft);
 			}
@@ -174,7 +174,7 @@ namespace NewSetup
 			this.btnsys.BackColor = this.leavecolor;
 			this.picsys.Image = Resources._20160616img4;
 			DbLeft dbLeft = new DbLeft();
-			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Clear();
+			this.ClearPanel1();
 			dbLeft.Dock = DockStyle.Fill;
 			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Add(dbLeft);
 		}
@@ -192,7 +192,7 @@ namespace NewSetup
 				this.btnsys.BackColor = this.hovercolor;
 				this.picsys.Image = Resources._20160616img4_hover;
 				SettingLeft settingLeft = new SettingLeft();
-				((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Clear();
+				this.ClearPanel1();
 				settingLeft.Dock = DockStyle.Fill;
 				((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Add(settingLeft);
 				string text = "0";
@@ -205,6 +205,7 @@ namespace NewSetup
 					KeyInstall keyInstall = new KeyInstall();
 					keyInstall.Location = SiteManage.GetFormPoint((MainForm)base.TopLevelControl, keyInstall);
 					keyInstall.ShowDialog();
+					keyInstall.Dispose();
 				}
 			}
 			catch
@@ -230,10 +231,19 @@ namespace NewSetup
 			vipLogin.Location = SiteManage.GetFormPoint((MainForm)base.TopLevelControl, vipLogin);
 			vipLogin.LoginNameEvent += new TransLoginName(this.vlogin_LoginNameEvent);
 			vipLogin.ShowDialog();
+			vipLogin.Dispose();
 		}
 		private void vlogin_LoginNameEvent(string value)
 		{
 			this.btnlogin.Text = value;
+		}
+		private void ClearPanel1()
+		{
+			Control.ControlCollection controls = ((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls;
+			while (controls.Count > 0)
+			{
+				controls[0].Dispose();
+			}
 		}
 		private void btnwebsite_MouseMove(object sender, MouseEventArgs e)
 		{
@@ -266,7 +276,7 @@ namespace NewSetup
 			if (flag)
 			{
 				ImageCloudLeft imageCloudLeft = new ImageCloudLeft();
-				((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Clear();
+				this.ClearPanel1();
 				imageCloudLeft.Dock = DockStyle.Fill;
 				((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Add(imageCloudLeft);
 			}
@@ -287,7 +297,7 @@ namespace NewSetup
 			this.btnsys.BackColor = this.leavecolor;
 			this.picsys.Image = Resources._20160616img4;
 			DbLeft dbLeft = new DbLeft();
-			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Clear();
+			this.ClearPanel1();
 			dbLeft.Dock = DockStyle.Fill;
 			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Add(dbLeft);
 		}
@@ -303,7 +313,7 @@ namespace NewSetup
 			this.btnsys.BackColor = this.hovercolor;
 			this.picsys.Image = Resources._20160616img4_hover;
 			SettingLeft settingLeft = new SettingLeft();
-			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Clear();
+			this.ClearPanel1();
 			settingLeft.Dock = DockStyle.Fill;
 			((MainForm)base.TopLevelControl).splitContainer1.Panel1.Controls.Add(settingLeft);
 			string text = "0";
@@ -316,6 +326,7 @@ namespace NewSetup
 				KeyInstall keyInstall = new KeyInstall();
 				keyInstall.Location = SiteManage.GetFormPoint((MainForm)base.TopLevelControl, keyInstall);
 				keyInstall.ShowDialog();
+				keyInstall.Dispose();
 			}
 		}
 		private void picwebsite_MouseLeave(object sender, EventArgs e)
