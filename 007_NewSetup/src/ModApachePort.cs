@@ -1,9 +1,9 @@
 /*
  * Changes the listening port of a web server that runs as a Windows service. The constructor takes
  * the server's install folder and service name. On confirm, a valid port stops the service with
- * net stop and rewrites the first active Listen line of conf\httpd.conf. Only if that rewrite
- * succeeds does it start the service again, record the port as the serport attribute in
- * apachepro.xml, set state to true and close.
+ * net stop, rewrites the first active Listen line of conf\httpd.conf and starts the service again.
+ * Only if that rewrite succeeds does it record the port as the serport attribute in apachepro.xml,
+ * set state to true and close.
  */
 using System;
 using System.ComponentModel;
@@ -44,8 +44,8 @@ namespace NewSetup
                     string[] strArray = new string[] { "net stop " + apaname };
                     Common.PublicClass.Cmd(strArray);
                     bool flag = this.modconfport(apapath, newport);
-                    // When the rewrite returns false, no restart, XML update or message follows,
-                    // and the form stays open.
+                    // When the rewrite returns false, the service is started again with its old
+                    // configuration, a message is shown, and the form stays open.
                     if (flag)
                     {
                         strArray = new string[] { "net start " + apaname };
@@ -57,6 +57,12 @@ namespace NewSetup
                             this.Dispose();
                             this.Close();
                         }
+                    }
+                    else
+                    {
+                        strArray = new string[] { "net start " + apaname };
+                        Common.PublicClass.Cmd(strArray);
+                        MessageBox.Show("修改失败！", "提示", MessageBoxButtons.OK);
                     }
                 }
                 else
@@ -98,7 +104,7 @@ namespace NewSetup
                 read.Close();
 
                 // Splitting on '\n' leaves a trailing '\r' on each line of a CRLF file; the
-                // replacement line adds one too so that it matches.
+                // replacement line keeps one when the original line had it.
                 string[] temp = resultStr.Split("\n".ToCharArray());
                 for (int i = 0; i < temp.Length; i++)
                 {
@@ -112,7 +118,7 @@ namespace NewSetup
                             // "Listen 80" becomes "Listen 8080", and the loop stops.
                             if (temp[i].Contains("Listen"))
                             {
-                                temp[i] = "Listen " + newport + "\r";
+                                temp[i] = "Listen " + newport + (temp[i].EndsWith("\r") ? "\r" : "");
                                 break;
                             }
                         }
@@ -123,10 +129,7 @@ namespace NewSetup
                 // Overwrites the whole file with every line, changed or not; any I/O error reaches
                 // the catch and returns false.
                 StreamWriter write = new StreamWriter(serpath, false);
-                foreach (var item in temp)
-                {
-                    write.WriteLine(item);
-                }
+                write.Write(string.Join("\n", temp));
 
                 write.Close();
                 return true;

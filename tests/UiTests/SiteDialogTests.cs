@@ -167,6 +167,18 @@ namespace UiTests
             Assert.Equal(new[] { "8", "a.com", "a.com,www.a.com", path, "true" }, new[] { site.siteid, site.sitedns, site.sitednslist, site.sitepath, site.isrewrite });
         }
 
+        // A new Apache port changes only the first active Listen line; the CRLF file keeps its other bytes.
+        [Fact]
+        public void ModApachePort_ChangesTheListenLineOfHttpdConf()
+        {
+            string apache = Path.Combine(dir, "Apache24") + "\\";
+            string conf = Path.Combine(dir, "Apache24", "conf", "httpd.conf");
+            Directory.CreateDirectory(Path.GetDirectoryName(conf));
+            File.WriteAllText(conf, "ServerRoot \"x\"\r\n#Listen 12\r\nListen 80\r\nDocumentRoot y\r\n");
+            Assert.True(new ModApachePort(apache, "Apache2.4").modconfport(apache, "8080"));
+            Assert.Equal("ServerRoot \"x\"\r\n#Listen 12\r\nListen 8080\r\nDocumentRoot y\r\n", File.ReadAllText(conf));
+        }
+
         [Fact]
         public void SiteRestore_PutsTheNewestCloudBackupBackIntoTheSite()
         {
