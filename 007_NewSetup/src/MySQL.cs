@@ -185,6 +185,10 @@ namespace NewSetup
             }
             catch (Exception ex)
             {
+                if (ex.Message.IndexOf("Access denied") < 0)
+                {
+                    return ex.Message;
+                }
                 errcode = 1;
             }
             finally
@@ -248,7 +252,7 @@ namespace NewSetup
                 newstr = "%";
             }
             string result = BLL.BLLDBClass.SetPower("root", newstr);
-            showmsg("操作完成");
+            showmsg(string.IsNullOrEmpty(result) ? "操作完成" : result);
         }
         #endregion
         //创建数据库 使用已有用户
@@ -524,9 +528,10 @@ namespace NewSetup
                 WaitFormService.Close();
                 showmsg(msg);
             }
-            catch
+            catch (Exception ex)
             {
                 WaitFormService.Close();
+                showmsg(ex.Message);
             }
 
         }
@@ -607,6 +612,10 @@ namespace NewSetup
                 }
                 catch (Exception ex)
                 {
+                    if (!ex.Message.Contains("Operation CREATE USER failed for"))
+                    {
+                        throw;
+                    }
                     //包含用户已存在
                     if (ex.Message.Contains("Operation CREATE USER failed for"))
                     {
@@ -819,6 +828,10 @@ namespace NewSetup
                 }
                 catch (Exception ex)
                 {
+                    if (!ex.Message.Contains("Operation CREATE USER failed for"))
+                    {
+                        throw;
+                    }
                     //包含用户已存在
                     if (ex.Message.Contains("Operation CREATE USER failed for"))
                     {
