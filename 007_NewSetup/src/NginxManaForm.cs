@@ -143,8 +143,9 @@ namespace NewSetup
                 }
                 doc.Save(Application.StartupPath + "\\nginxpro.xml");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -274,7 +275,7 @@ namespace NewSetup
                                 string[] txt3 = txt2.Split(',');
                                 if (listxml[m].proPort != txt3[2] || listxml[m].proPath != txt3[1])
                                 {
-                                    NewAddSite.appendnginxxml(getconflist[i], "localhost:" + txt3[2], txt3[2], txt3[1], "", "", null);
+                                    NewAddSite.appendnginxxml(getconflist[i], (string.IsNullOrEmpty(listxml[m].proDns) || listxml[m].proDns.Contains("localhost:")) ? "localhost:" + txt3[2] : listxml[m].proDns, txt3[2], txt3[1], listxml[m].ftpType, listxml[m].ftpPwd, null);
                                 }
                             }
                             break;
@@ -333,7 +334,7 @@ namespace NewSetup
             }
             catch
             {
-
+                throw;
             }
         }
 
@@ -475,7 +476,7 @@ namespace NewSetup
         {
             try
             {
-                if (dgwProjectList.Rows.Count > 0)
+                if (dgwProjectList.Rows.Count > 0 && e.RowIndex >= 0)
                 {
                     if (dgwProjectList.Columns[e.ColumnIndex].GetType() == typeof(DataGridViewLinkColumn))//判断是否是linkcolumn
                     {
