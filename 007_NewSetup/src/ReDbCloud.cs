@@ -44,6 +44,8 @@ namespace NewSetup
         /// </summary>
         private string dbtype = "";
         private string roo = "";
+        private string selPath = "";
+        private string selName = "";
 
         private IContainer components = null;
 
@@ -149,6 +151,8 @@ namespace NewSetup
             {
                 // The restore runs on a separate thread, so this handler returns at once, and
                 // reset closes the form itself when it finishes.
+                selPath = comdbsource.SelectedValue.ToString();
+                selName = comdbsource.Text;
                 Thread th = new Thread(reset);
                 th.Start();  //开始线程操作
             }
@@ -164,7 +168,7 @@ namespace NewSetup
                 WaitFormService.SetText("正在还原数据库...");
                 // Passes the selected path and the displayed backup name, and the returned string
                 // is shown as the result.
-                re = Common.DBRootOperat.reMSSQLCloud(dbname, comdbsource.SelectedValue.ToString(), comdbsource.Text);
+                re = Common.DBRootOperat.reMSSQLCloud(dbname, selPath, selName);
                 WaitFormService.Close();
                 ShowMsg smg = new ShowMsg(re, "温馨提示", false, false);
                 smg.Location = SiteManage.GetFormPoint(this, smg);
@@ -173,12 +177,15 @@ namespace NewSetup
             else
             {
                 reMySQLCloud("root", roo, dbname,
-                    comdbsource.SelectedValue.ToString(),//链接
-                    comdbsource.Text);//名字
+                    selPath,//链接
+                    selName);//名字
             }
             // Runs after either branch, once the result message or the ImportOrExport dialog has
             // been closed.
-            this.Close();
+            if (this.IsHandleCreated)
+            {
+                this.Invoke(new MethodInvoker(this.Close));
+            }
         }
 
         /// <summary>
