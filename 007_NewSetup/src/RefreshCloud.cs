@@ -219,10 +219,9 @@ namespace NewSetup
                 {
                     string accessKey = GetSysClass.readBindUser();
                     // The bound-user string must have at least three ';'-separated parts. With
-                    // fewer, the indexing below throws, and the outer catch turns that into the
-                    // returned message.
+                    // fewer (no bound user), the login message is returned.
                     string[] bindParts = accessKey.Split(new char[] { ';' });
-                    if (bindParts == null)
+                    if (bindParts == null || bindParts.Length < 3)
                     {
                         return "未检测到登录，请登录后使用。";
                     }
@@ -275,6 +274,7 @@ namespace NewSetup
                                     }
                                     catch (Exception exception)
                                     {
+                                        list.Add(line);
                                         MessageBox.Show(exception.Message);
                                     }
                                 }
