@@ -71,7 +71,7 @@ namespace NewSetup
             {
 
                 List<Model.T_DB> mssqlList = GetMSSQLListNew();
-                for (int i = 0; i < mssqlList.Count; i++)
+                for (int i = 0; mssqlList != null && i < mssqlList.Count; i++)
                 {
                     string msg = GetMSSQLUser(mssqlList[i].dbname,"mssql");
                     string sqlname = "";
@@ -218,7 +218,7 @@ namespace NewSetup
                     }
                 }
             }
-            catch { }
+            catch { throw; }
             return list;
         }
         public string GetMSSQLUser(string dbname, string sqltype)
@@ -381,7 +381,7 @@ namespace NewSetup
         {
             try
             {
-                if (e.ColumnIndex == 7)
+                if (e.ColumnIndex == 7 && e.RowIndex >= 0)
                 {
                     ShowMsg sm = new ShowMsg("确定要删除该数据库？", "温馨提示", true, true);
                     sm.Location = SiteManage.GetFormPoint((MainForm)(this.TopLevelControl), sm);

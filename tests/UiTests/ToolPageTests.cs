@@ -105,6 +105,16 @@ namespace UiTests
         }
 
         // 死链检测 on a five-page site with two dead links: the scan reaches every page and lists both.
+        // With SQL Server out of reach (none runs here) the SQL Server page's sync reports the error
+        // and keeps the databases it stored.
+        [Fact]
+        public void SQLServerSync_WithoutTheServer_KeepsTheStoredDatabases()
+        {
+            Assert.Equal(1, DBRootOperat.AddDB("shopdb", "", "mssql", "administrator"));
+            Assert.NotEqual("同步成功", new SQLServer().MSSQLDataSync());
+            Assert.NotNull(BLLDBClass.GetDBByName("shopdb", "mssql"));
+        }
+
         [Fact]
         public void CheckDieHref_ScansEveryPageAndListsTheDeadLinks()
         {
