@@ -193,6 +193,7 @@ namespace NewSetup
                     }
                     else
                     {
+                        WaitFormService.Close();
                         ShowMsg sless = new ShowMsg("请单击用户名重新登录", "温馨提示", false, false);
                         sless.Location = SiteManage.GetFormPoint(this,sless);
                         sless.ShowDialog();
