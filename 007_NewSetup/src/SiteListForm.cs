@@ -59,8 +59,11 @@ namespace NewSetup
                 this.Dispose();
                 this.Close();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                slist = vallist;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void ckbselete_CheckedChanged(object sender, EventArgs e)
