@@ -161,8 +161,9 @@ namespace NewSetup
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                PublicClass.log("站点列表加载异常：" + ex.Message);
             }
         }
         //站点列表点击事件
@@ -399,6 +400,10 @@ namespace NewSetup
                    {
                        bucketName = strarr[1];
                    }
+                   else
+                   {
+                       PublicClass.log("配置存储空间异常：" + strarr[strarr.Length - 1]);
+                   }
                }
                
                List<Model.T_Site> plist = new List<Model.T_Site>();
@@ -416,7 +421,7 @@ namespace NewSetup
 
                }
            }
-           catch { }
+           catch (Exception ex) { PublicClass.log("配置存储空间异常：" + ex.Message); }
        }
        /// <summary>
        /// 查看网站配置文件路径
@@ -977,7 +982,7 @@ namespace NewSetup
                         WaitFormService.Show();
                         WaitFormService.SetText("正在加载数据....");
                         mf.WebSiteUpdate();
-                        File.Create(AppDomain.CurrentDomain.BaseDirectory + "lock.lock");
+                        File.Create(AppDomain.CurrentDomain.BaseDirectory + "lock.lock").Close();
                         WaitFormService.Close();
                     }
                 }
