@@ -174,7 +174,7 @@ namespace NewSetup
             }
             else
             { 
-                this.compool.SelectedIndex = 0;
+                this.compool.SelectedIndex = -1;
             }
            
         }
@@ -665,7 +665,7 @@ namespace NewSetup
                             for (int i = 0; i < EntriesRead; ++i)
                             {
                                 iter[i] = (PublicClass.USER_INFO_0)Marshal.PtrToStructure(tmpBuf, typeof(PublicClass.USER_INFO_0));
-                                tmpBuf = (IntPtr)((int)tmpBuf + Marshal.SizeOf(typeof(PublicClass.USER_INFO_0)));
+                                tmpBuf = new IntPtr(tmpBuf.ToInt64() + Marshal.SizeOf(typeof(PublicClass.USER_INFO_0)));
                                 if (iter[i].Username == name)
                                 {
                                     SiteClass.RemoveUser(name);//删除现有的同名账户防止因FTP创建的账户类型跟新建的站点名称相同导致的FTP站点匿名登陆匿名账户类型不对问题
@@ -808,8 +808,8 @@ namespace NewSetup
         /// <param name="pwd">FTP密码</param>
         public void updateModify(string site, string php, string type, string pwd, string sitePath, string duedate, string port, string dns, string dnslist, string defaultpage, string aspchk)
         {
-            // Exceptions are caught and dropped here, so the caller receives no signal when the
-            // record is not written.
+            // Exceptions are passed on to the caller, so a record that is not written is
+            // reported there.
             try
             {
                 // Spaces are removed and leading commas trimmed. The list is then split on line
@@ -865,7 +865,7 @@ namespace NewSetup
 
             }
             catch
-            { }
+            { throw; }
         }
 
         private void linkphp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
