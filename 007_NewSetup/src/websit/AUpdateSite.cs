@@ -415,6 +415,7 @@ namespace NewSetup.websit
                             // "\"C:\FZ", gets "\\FileZilla Server.xml\"" added, and the quotes are
                             // stripped on the next line.
                             string Fzlj = fzKey.GetValue("ImagePath").ToString().Substring(0, fzKey.GetValue("ImagePath").ToString().LastIndexOf("\\")) + "\\FileZilla Server.xml\"";
+                            fzKey.Close();
                             string Fzlj2 = Fzlj.Replace("\"", "");
                             Common.PublicClass.ModFileZillaXml(Fzlj2, sitename, "", sitepath, ftppwd, 1);
                         }
