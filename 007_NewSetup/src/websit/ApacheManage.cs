@@ -142,8 +142,9 @@ namespace NewSetup.websit
                     this.dgvsitelist.ClearSelection();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Common.PublicClass.log("加载异常：" + ex.Message.ToString());
             }
         }
 
@@ -289,7 +290,7 @@ namespace NewSetup.websit
                         WaitFormService.Show();
                         WaitFormService.SetText("正在加载数据....");
                         mf.WebSiteUpdate();
-                        System.IO.File.Create(AppDomain.CurrentDomain.BaseDirectory + "lock.lock");
+                        System.IO.File.Create(AppDomain.CurrentDomain.BaseDirectory + "lock.lock").Dispose();
                         WaitFormService.Close();
                     }
                 }
@@ -540,9 +541,10 @@ namespace NewSetup.websit
                     ms.ShowDialog();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                ShowMsg ms = new ShowMsg("请选择一个站点!", "温馨提示", true, false);
+                WaitFormService.Close();
+                ShowMsg ms = new ShowMsg("操作失败，失败原因是：" + ex.Message.ToString(), "温馨提示", true, false);
                 ms.Location = GetFormPoint((MainForm)this.TopLevelControl, ms);
                 ms.QueDingEvent += new QueDing(tishiqueding);
                 ms.ShowDialog();
@@ -839,6 +841,7 @@ namespace NewSetup.websit
             catch (Exception ex)
             {
                 Common.PublicClass.log("创建apache站点异常：" + ex.Message.ToString());
+                throw;
             }
         }
         #endregion
@@ -1017,9 +1020,10 @@ namespace NewSetup.websit
                     ms.ShowDialog();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                ShowMsg ms = new ShowMsg("请选择一个站点!", "温馨提示", true, false);
+                WaitFormService.Close();
+                ShowMsg ms = new ShowMsg("操作失败，失败原因是：" + ex.Message.ToString(), "温馨提示", true, false);
                 ms.Location = GetFormPoint((MainForm)this.TopLevelControl, ms);
                 ms.QueDingEvent += new QueDing(tishiqueding);
                 ms.ShowDialog();
