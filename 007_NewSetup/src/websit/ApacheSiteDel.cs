@@ -167,13 +167,14 @@ namespace NewSetup.websit
                 // Reached on the worker thread when anything inside the Invoke block throws. The
                 // record may then still exist while some files are already deleted.
                 Common.PublicClass.log(ex.Message);
-                ShowMsg sm = new ShowMsg(ex.Message, "温馨提示", false, false);
-                sm.Location = SiteManage.GetFormPoint(this, sm);
-                sm.ShowDialog();
-                // Close is marshalled because this catch runs on the worker thread, not the UI
-                // thread.
+                // The dialog and Close are marshalled because this catch runs on the worker thread,
+                // not the UI thread.
                 this.Invoke(new Action(() =>
                 {
+                    WaitFormService.Close();
+                    ShowMsg sm = new ShowMsg(ex.Message, "温馨提示", false, false);
+                    sm.Location = SiteManage.GetFormPoint(this, sm);
+                    sm.ShowDialog();
                     this.Close();
                 }));
             }
