@@ -50,7 +50,10 @@ namespace NewSetup.websit
                     dgvsite.Rows[rowsindex].Cells[2].Value = site.sitepath.ToString();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Common.PublicClass.log("获取站点列表异常：" + ex.Message.ToString());
+            }
         }
 
         private void getDBList()
@@ -82,6 +85,11 @@ namespace NewSetup.websit
                                 exuser = dbuser.dbuser;
                                 expwd = dbuser.dbupwd;
                             }
+                            else
+                            {
+                                exuser = null;
+                                expwd = null;
+                            }
 
                             int rowsindex = dgvdb.Rows.Add();
                             dgvdb.Rows[rowsindex].Cells[0].Value = exuser;
@@ -100,6 +108,11 @@ namespace NewSetup.websit
                     return;
                 }
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                conn.Close();
+                conn.Dispose();
             }
         }
 
@@ -473,8 +486,8 @@ namespace NewSetup.websit
                         systemcount++;
                         dbname = chkdblist.GetItemText(chkdblist.Items[i]);
                         lbBakMsg.Text = "需要备份的数据库有【" + dbcount + "】个，当前正在备份第【" + systemcount + "】个数据库：" + dbname + "，请耐心等待。";
-                        dbuser = dgvdb.Rows[i].Cells[0].Value.ToString();
-                        pwd = dgvdb.Rows[i].Cells[1].Value.ToString();
+                        dbuser = Convert.ToString(dgvdb.Rows[i].Cells[0].Value);
+                        pwd = Convert.ToString(dgvdb.Rows[i].Cells[1].Value);
                         charset = dgvdb.Rows[i].Cells[2].Value.ToString();
                         dumppassword = dgvdb.Rows[i].Cells[3].Value.ToString();
                         bool isok = BakMySQLLocal("root", BLL.BLLSystemSetClass.GetEntityByID("sys1001").sys_root, dbname, rootPath, 1);
@@ -514,8 +527,8 @@ namespace NewSetup.websit
                         systemcount++;
                         dbname = chkdblist.GetItemText(chkdblist.Items[i]);
                         lbBakMsg.Text = "需要备份的数据库有【" + dbcount + "】个，当前正在备份第【" + systemcount + "】个数据库：" + dbname + "，请耐心等待。";
-                        dbuser = dgvdb.Rows[i].Cells[0].Value.ToString();
-                        pwd = dgvdb.Rows[i].Cells[1].Value.ToString();
+                        dbuser = Convert.ToString(dgvdb.Rows[i].Cells[0].Value);
+                        pwd = Convert.ToString(dgvdb.Rows[i].Cells[1].Value);
                         charset = dgvdb.Rows[i].Cells[2].Value.ToString();
                         dumppassword = dgvdb.Rows[i].Cells[3].Value.ToString();
                         string bakresult = dbname + "^" + dbuser + "^" + pwd + "^" + dumppassword;
@@ -545,7 +558,7 @@ namespace NewSetup.websit
                 DateTime time = DateTime.Now;
                 string MysqlPort = PublicClass.GetMySQLPort();//获取mysql端口
 
-                string connStr = "server = localhost; user id = " + username + "; password = '" + password + "';port='" + MysqlPort + "';";
+                string connStr = new MySqlConnectionStringBuilder { Server = "localhost", UserID = username, Password = password }.ConnectionString + ";port='" + MysqlPort + "';";
                 string basedir = string.Empty;
                 MySqlConnection conn = new MySqlConnection(connStr);
                 try
