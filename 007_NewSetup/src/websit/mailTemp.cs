@@ -187,8 +187,10 @@ namespace NewSetup.websit
         private void linkCode_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Opened modally, so this form waits until the explanation window closes.
-            CodeExplain codeExplain = new CodeExplain();
-            codeExplain.ShowDialog();
+            using (CodeExplain codeExplain = new CodeExplain())
+            {
+                codeExplain.ShowDialog();
+            }
         }
 
         protected override void Dispose(bool disposing)
