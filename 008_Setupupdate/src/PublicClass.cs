@@ -57,22 +57,24 @@ namespace Setup_update
                     System.IO.Directory.CreateDirectory(fileMlPath);
                 }
                 System.Net.HttpWebRequest myReq = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(fileurl);
-                System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)myReq.GetResponse();
-                long totalBytes = myrp.ContentLength;
-                System.IO.Stream st = myrp.GetResponseStream();
-                System.IO.Stream so = new System.IO.FileStream(filesavepath, System.IO.FileMode.Create);
-                long totalDownloadedByte = 0;
-                byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                using (System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)myReq.GetResponse())
+                using (System.IO.Stream st = myrp.GetResponseStream())
+                using (System.IO.Stream so = new System.IO.FileStream(filesavepath, System.IO.FileMode.Create))
                 {
-                    totalDownloadedByte = osize + totalDownloadedByte;
-                    so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    long totalBytes = myrp.ContentLength;
+                    long totalDownloadedByte = 0;
+                    byte[] by = new byte[1024];
+                    int osize = st.Read(by, 0, (int)by.Length);
+                    while (osize > 0)
+                    {
+                        totalDownloadedByte = osize + totalDownloadedByte;
+                        so.Write(by, 0, osize);
+                        osize = st.Read(by, 0, (int)by.Length);
 
+                    }
+                    so.Close();
+                    st.Close();
                 }
-                so.Close();
-                st.Close();
             }
             catch
             {
@@ -96,22 +98,24 @@ namespace Setup_update
                 }
                 System.Net.HttpWebRequest myReq = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(fileurl);
                 myReq.Timeout = 3000;
-                System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)myReq.GetResponse();
-                long totalBytes = myrp.ContentLength;
-                System.IO.Stream st = myrp.GetResponseStream();
-                System.IO.Stream so = new System.IO.FileStream(filesavepath, System.IO.FileMode.Create);
-                long totalDownloadedByte = 0;
-                byte[] by = new byte[10240];
-                int osize = st.Read(by, 0, (int)by.Length);
-                while (osize > 0)
+                using (System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)myReq.GetResponse())
+                using (System.IO.Stream st = myrp.GetResponseStream())
+                using (System.IO.Stream so = new System.IO.FileStream(filesavepath, System.IO.FileMode.Create))
                 {
-                    totalDownloadedByte = osize + totalDownloadedByte;
-                    so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    long totalBytes = myrp.ContentLength;
+                    long totalDownloadedByte = 0;
+                    byte[] by = new byte[10240];
+                    int osize = st.Read(by, 0, (int)by.Length);
+                    while (osize > 0)
+                    {
+                        totalDownloadedByte = osize + totalDownloadedByte;
+                        so.Write(by, 0, osize);
+                        osize = st.Read(by, 0, (int)by.Length);
 
+                    }
+                    so.Close();
+                    st.Close();
                 }
-                so.Close();
-                st.Close();
                 return true;
             }
             catch(System.Exception)
@@ -131,8 +135,8 @@ namespace Setup_update
             try
             {
                 string siteNum = getWebSiteNum(sitename);
-                DirectoryEntry root = new DirectoryEntry(string.Format("IIS://localhost/w3svc/{0}", siteNum));
-                path = GetWebsitePhysicalPath(root);
+                using (DirectoryEntry root = new DirectoryEntry(string.Format("IIS://localhost/w3svc/{0}", siteNum)))
+                    path = GetWebsitePhysicalPath(root);
                 
 
 
@@ -189,6 +193,7 @@ namespace Setup_update
         {
             string path = "";
             foreach (DirectoryEntry e in rootEntry.Children)
+            using (e)
             {
                 if (e.SchemaClassName == "IIsWebVirtualDir" && e.Name.ToLower() == "root")
                 {
