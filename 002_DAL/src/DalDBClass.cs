@@ -232,6 +232,8 @@ namespace DAL
             int r = rnd.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_db where id = @id", new SQLiteParameter("@id", "db"+DateTime.Now.Date.ToString("yyyyMMdd")+r)))
+                    r = rnd.Next(1000, 9999);
                 string strSql = "INSERT INTO t_db (id, dbname, dbpath, dbtype,uname)"
                                                + "VALUES (@id, @dbname, @dbpath, @dbtype,@uname)";
                 SQLiteParameter[] p ={
@@ -355,6 +357,8 @@ namespace DAL
             int r = rnd.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_dbuser where id = @id", new SQLiteParameter("@id", "db"+DateTime.Now.Date.ToString("yyyyMMdd")+r)))
+                    r = rnd.Next(1000, 9999);
                 string strSql = "INSERT INTO t_dbuser (id,dbuser,dbupwd,dbtype,LRange,uname)"
                                                + "VALUES (@id, @dbuser,@dbupwd,@dbtype,@LRange,@uname)";
                 SQLiteParameter[] p ={

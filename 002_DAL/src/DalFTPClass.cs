@@ -121,6 +121,8 @@ namespace DAL
             
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_ftp where id = @id", new SQLiteParameter("@id", "ftp" + DateTime.Now.Date.ToString("yyyyMMdd") + index)))
+                    index = rnd.Next(1000, 9999);
                 string strSql = @"INSERT INTO t_ftp (id, ftpuser, ftppwd, ftppath,ftpqx,ftptype,uname)VALUES (@id, @ftpuser, @ftppwd, @ftppath,@ftpqx,@ftptype,@uname)";
                 SQLiteParameter[] parameters = { 
                                            new SQLiteParameter("@id","ftp" + DateTime.Now.Date.ToString("yyyyMMdd") + index), 

@@ -638,6 +638,8 @@ namespace Common
             int r = rnd.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_db where id = @id", new SQLiteParameter("@id", "db" + DateTime.Now.Date.ToString("yyyyMMdd") + r)))
+                    r = rnd.Next(1000, 9999);
                 string strsqlAdd = "INSERT INTO t_db (id, dbname, dbpath, dbtype,uname)VALUES (@id, @dbname, @dbpath, @dbtype,@uname)";
                 SQLiteParameter[] parameters ={
                       new SQLiteParameter("@id", "db" + DateTime.Now.Date.ToString("yyyyMMdd") + r),                                          
@@ -716,6 +718,8 @@ namespace Common
             int r = rnd.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_dbuser where id = @id", new SQLiteParameter("@id", "db" + DateTime.Now.Date.ToString("yyyyMMdd") + r)))
+                    r = rnd.Next(1000, 9999);
                 string strsqlAdd = "INSERT INTO t_dbuser (id,dbuser,dbupwd,dbtype,LRange,uname)VALUES (@id, @dbuser,@dbupwd,@dbtype,@LRange,@uname)";
 
                 SQLiteParameter[] parameters ={
@@ -770,6 +774,8 @@ namespace Common
             int r = rnd.Next(1000, 9999);
             try
             {
+                while (SQLiteHelperClass.Exists("select * from t_ftp where id = @id", new SQLiteParameter("@id", "ftp" + DateTime.Now.Date.ToString("yyyyMMdd") + r)))
+                    r = rnd.Next(1000, 9999);
                 string strsqlAdd = "INSERT INTO t_ftp (id, ftpuser, ftppwd, ftppath,ftpqx,ftptype,uname)VALUES (@id, @ftpuser, @ftppwd, @ftppath,@ftpqx,@ftptype,@uname)";
                 SQLiteParameter[] parameters ={
                       new SQLiteParameter("@id", "ftp" + DateTime.Now.Date.ToString("yyyyMMdd") + r),                                          
