@@ -36,7 +36,14 @@ namespace NewSetup
             RegistryKey Tds = rdpwd.OpenSubKey("Tds", true);
             RegistryKey tcp = Tds.OpenSubKey("tcp", true);
             txtoldport.Text = tcp.GetValue("PortNumber").ToString();
-            tcp.Close(); Tds.Close(); rdpwd.Close(); Wds.Close(); Terminal.Close(); Control.Close(); ct001.Close(); reg.Close();
+            tcp.Close();
+            Tds.Close();
+            rdpwd.Close();
+            Wds.Close();
+            Terminal.Close();
+            Control.Close();
+            ct001.Close();
+            reg.Close();
 
         }
         
