@@ -279,7 +279,7 @@ namespace Common
             }
         }
 
-        public static bool checkAdobeReader(int type)
+        public static bool checkVCRuntime(int type)
         {
             string bit = OperatSystem();
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine;

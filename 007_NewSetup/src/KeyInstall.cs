@@ -119,7 +119,7 @@ namespace NewSetup
                 bool x64 = PublicClass.OperatSystem() == "64";
                 if (ver.StartsWith("7"))
                 {
-                    if (!PublicClass.checkAdobeReader(3))
+                    if (!PublicClass.checkVCRuntime(3))
                     {
                         PublicClass.vc2015x86(path);
                         if (x64) PublicClass.vc2015(path);
@@ -127,7 +127,7 @@ namespace NewSetup
                 }
                 else if (ver == "5.5" || ver == "5.6")
                 {
-                    if (!PublicClass.checkAdobeReader(2))
+                    if (!PublicClass.checkVCRuntime(2))
                     {
                         PublicClass.vc2012(path);
                         if (x64) PublicClass.vc2012x64(path);
@@ -135,7 +135,7 @@ namespace NewSetup
                 }
                 else
                 {
-                    if (!PublicClass.checkAdobeReader(1))
+                    if (!PublicClass.checkVCRuntime(1))
                     {
                         PublicClass.vc2008(path, 1);
                         if (x64) PublicClass.vc2008(path);
