@@ -774,8 +774,8 @@ namespace ImageCloudService
         /// <returns></returns>
         private int ansy_all_to_cloud(DirectoryInfo fdir)//同步单个文件夹
         {
-            // Holds the result of the most recent upload in this folder; files and subfolders
-            // handled later overwrite it.
+            // Holds the result of the last failed upload in this folder or its subfolders, 0 when
+            // all of them succeeded.
             int err = 0;
             try
             {
@@ -801,14 +801,15 @@ namespace ImageCloudService
                             string res = null;
                             string fileParentPath = getParentFolder(file.DirectoryName);
                             string saveres = conf.BucketName + "," + file.FullName + "," + file.Name + "," + fileParentPath;
-                            err = CloudUtil.uploadFile(Default.ACCESSKEY, Default.SECRETKEY, conf.BucketName, file.FullName, file.Name, fileParentPath, out res);
-                            if (err == 0)
+                            int up = CloudUtil.uploadFile(Default.ACCESSKEY, Default.SECRETKEY, conf.BucketName, file.FullName, file.Name, fileParentPath, out res);
+                            if (up == 0)
                             {
                                 PublicClass.log(file.FullName + "上传成功");
                                 Util.add(infolist, file.Name, lastWriteTimeBinary.ToString(), sync_info);
                             }
                             else
                             {
+                                err = up;
                                 // 999 from the upload stops the sync immediately and is returned,
                                 // so the redirect is not set.
                                 if (err == 999)
@@ -856,9 +857,10 @@ namespace ImageCloudService
                             // Files the record lists as synced are probed by URL, and re-uploaded
                             // if the cloud copy is unreachable.
                             if (!HttpUtil.testUrl(cloudUrl)) {
-                                err = CloudUtil.uploadFile(Default.ACCESSKEY, Default.SECRETKEY, conf.BucketName, file.FullName, file.Name, fileParentPath, out res);
-                                if (err != 0)
+                                int up = CloudUtil.uploadFile(Default.ACCESSKEY, Default.SECRETKEY, conf.BucketName, file.FullName, file.Name, fileParentPath, out res);
+                                if (up != 0)
                                 {
+                                    err = up;
                                     Util.log(string.Format("上传失败：{0}", file.FullName));
 
                                     if (err == 999)
@@ -899,9 +901,10 @@ namespace ImageCloudService
                 {
                     foreach (DirectoryInfo dir in fdir.GetDirectories())
                     {
-                        // Subfolder results are not combined with err, so only this folder's own
-                        // uploads decide the return value.
-                        ansy_all_to_cloud(dir); 
+                        // A failed subfolder fails the whole sync; a full bucket ends it.
+                        int suberr = ansy_all_to_cloud(dir);
+                        if (suberr != 0) err = suberr;
+                        if (err == 999) return err;
                     }
                 }
             }

@@ -80,6 +80,18 @@ public class ImageWatcherTests : IClassFixture<StubServer>, IDisposable
         Assert.Equal("cloud", File.ReadAllText(Cloud("img/a.png")));
     }
 
+    // An image in a subfolder that doesn't fit the bucket ends the sync with the site left local.
+    [Fact]
+    public void FullSync_WhenASubfolderFillsTheBucket_SetsNoRedirect()
+    {
+        File.WriteAllText(Path.Combine(site, "img", "a.png"), "a");
+        File.WriteAllBytes(Path.Combine(site, "img", "s", "big.png"), new byte[StubServer.Quota + 1]);
+        Assert.True(CloudUtil.createBucket(StubServer.AK, StubServer.SK, conf.BucketName));
+        new FswProc { conf = conf, sync_info = new object(), compiled = new FileWatcher(conf).compiled }.initupload(null);
+        Assert.Equal("a", File.ReadAllText(Cloud("img/a.png")));
+        Assert.False(File.Exists(Path.Combine(site, "img", ".htaccess")));
+    }
+
     [Fact]
     public void NewImageInTheWatchedFolderIsUploaded()
     {
