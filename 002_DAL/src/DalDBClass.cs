@@ -824,8 +824,8 @@ namespace DAL
         }
         public static int SetUserqx(string rootpwd, string user)
         {
-            string strSql = "update mysql.user set host='localhost' where user=" + MySqlLiteral(user) + "; flush privileges;";
-            return DBRootOperat.OperatItem("0", rootpwd, strSql, null);
+            string strSql = "update mysql.user set host='localhost' where user=" + MySqlLiteral(user) + "; update mysql.db set host='localhost' where user=@user; flush privileges;";
+            return DBRootOperat.OperatItem("1", rootpwd, strSql, new MySqlParameter[] { new MySqlParameter("@user", user) });
         }
 
         public static bool modrootpwd(string rootpwd,string newpwd)
