@@ -164,8 +164,6 @@ namespace autostartService
         {
             //压缩文件
             DateTime dateTime = DateTime.Now;
-            // The file name is returned even when zipping throws, so a non-empty result does not
-            // prove the archive exists.
             String zipFileName = siteName + dateTime.ToString("-yyyyMMddHHmm") + ".zip";
             string zipPath = backpath + Path.DirectorySeparatorChar + zipFileName;
             try
@@ -173,9 +171,10 @@ namespace autostartService
                 //真正压缩备份文件
                 ZipClass.Zip(sitePath, zipPath);
             }
-            catch (Exception)
+            catch (Exception e)
             {
-              
+                PublicClass.log("定时备份站点异常:" + e.Message.ToString());
+                return string.Empty;
             }
             return zipFileName;
         }

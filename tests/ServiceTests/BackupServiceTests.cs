@@ -45,6 +45,12 @@ public class BackupServiceTests : IClassFixture<StubServer>
         Assert.True(new FileInfo(zip).Length > 0);
     }
 
+    [Fact]
+    public void SiteToLocal_WithTheSiteFolderGone_GivesNoArchiveName()
+    {
+        Assert.Equal("", BackupUtils.backupSiteToLocal("shop", Path.Combine(site, "gone"), backto));
+    }
+
     [Theory]
     [InlineData("1", "周三", "9", "2024-01-03 09:30", true)]
     [InlineData("1", "周三", "9", "2024-01-03 10:30", false)]
