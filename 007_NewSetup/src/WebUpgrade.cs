@@ -22,42 +22,46 @@ namespace NewSetup
         }
         private void up1()
         {
-            this.Invoke(new Action(() =>
+            try
             {
-                try
+                this.Invoke(new Action(() =>
                 {
                     btnupgrade.Visible = false;
                     blsj.Text = "正在升级WEB面板，请耐心等待……";
-                    string[] commands1 ={"taskkill /im phpService.exe /f"};
-                    PublicClass.Cmd(commands1);
-                    string zippath = Application.StartupPath + "\\SoftMgr\\ServerHelper.zip";
-                    bool flag = DownloadSite();
-                    if (flag == true)
+                }));
+                string[] commands1 ={"taskkill /im phpService.exe /f"};
+                PublicClass.Cmd(commands1);
+                string zippath = Application.StartupPath + "\\SoftMgr\\ServerHelper.zip";
+                bool flag = DownloadSite();
+                bool flag1 = false;
+                if (flag == true)
+                {
+                    string sitePath = GetSitePath("ServerHelper");
+                    flag1 = FileOperatClass.UnZip1(zippath, sitePath);
+                    if(flag1==true)
                     {
-                        string sitePath = GetSitePath("ServerHelper");
-                        bool flag1 = FileOperatClass.UnZip1(zippath, sitePath);
-                        if(flag1==true)
+                        using (StreamWriter outfile = new StreamWriter(Application.StartupPath + "\\isupgrade.txt"))
                         {
-                            using (StreamWriter outfile = new StreamWriter(Application.StartupPath + "\\isupgrade.txt"))
-                            {
-                                string content = "1";
-                                outfile.WriteLine(content);
-                                outfile.Close();
-                            }
+                            string content = "1";
+                            outfile.WriteLine(content);
+                            outfile.Close();
                         }
                     }
+                }
 
-                    upgzt = "升级成功";
-                    DialogResult = DialogResult.OK;
+                upgzt = flag1 ? "升级成功" : "升级失败";
+                this.Invoke(new Action(() =>
+                {
+                    DialogResult = flag1 ? DialogResult.OK : DialogResult.Cancel;
                     this.Dispose();
                     this.Close();
-                }
-                catch (Exception ex)
-                {
-                    upgzt = "升级web助手引发异常：" + ex.Message;
-                    PublicClass.log("升级web助手引发异常：" + ex.Message);
-                }
-            }));
+                }));
+            }
+            catch (Exception ex)
+            {
+                upgzt = "升级web助手引发异常：" + ex.Message;
+                PublicClass.log("升级web助手引发异常：" + ex.Message);
+            }
         }
         public string GetSitePath(string sitename)
         {

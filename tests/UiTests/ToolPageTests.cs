@@ -171,6 +171,23 @@ namespace UiTests
             }
         }
 
+        // Under Mono the web panel's site is not found (its path is read through IIS:// only), so
+        // nothing is unpacked.
+        [Fact]
+        public void WebUpgrade_WhenTheSiteIsNotFound_ReportsFailure()
+        {
+            WebUpgrade web = new WebUpgrade();
+            web.Show();
+            Field<Button>(web, "btnupgrade").PerformClick();
+            for (int i = 0; i < 600 && !web.IsDisposed; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(web.IsDisposed);
+            Assert.Equal("升级失败", web.upgzt);
+        }
+
         [Fact]
         public void FireWallManage_HandsNetshLinesToCmd()
         {
