@@ -13,9 +13,11 @@ namespace NewSetup {
     public partial class CheckDieHref : Form {
         public List<string> allArr = null;
         public List<string> chkArr = null;//用来临时存储数据，以便循环的时候可以删除
+        private System.Threading.SynchronizationContext ui;//扫描线程经此在界面线程上更新控件
         public CheckDieHref() {
             InitializeComponent();
             Control.CheckForIllegalCrossThreadCalls = false;
+            ui = System.Threading.SynchronizationContext.Current;
 
             comhttp.SelectedIndex = 0;
 
@@ -41,7 +43,7 @@ namespace NewSetup {
         /// </summary>
         private void DoWorkThread()
         {
-            lstscanlist.Items.Clear();
+            ui.Send(state => lstscanlist.Items.Clear(), null);
             string url = txtaddress.Text.Trim();
             if (url.StartsWith("http://") || url.StartsWith("https://"))
             {
@@ -51,7 +53,7 @@ namespace NewSetup {
             List<string> listUrl = new List<string>();//定义一个空字符串列表
             listUrl.Add(comhttp.Text + url);
             checkURL(listUrl);
-            lbEnd.Text = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            ui.Send(state => lbEnd.Text = System.DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), null);
             MessageBox.Show("扫描结束！");
         }
 
@@ -92,11 +94,13 @@ namespace NewSetup {
                 bool flag = false;
                 for (int i = 0; i < chkArr.Count; i++)
                 {
-
-                    lstscanlist.Items.Add("\r\n正在扫描目录：" + chkArr[i].ToString().Split(',')[0]);
-                    //控制滚动条位置（自动滚动行）
-                    lstscanlist.TopIndex = lstscanlist.Items.Count - 1;
-                    labscancount.Text = "扫描页面总数：" + lstscanlist.Items.Count.ToString();
+                    ui.Send(state =>
+                    {
+                        lstscanlist.Items.Add("\r\n正在扫描目录：" + chkArr[i].ToString().Split(',')[0]);
+                        //控制滚动条位置（自动滚动行）
+                        lstscanlist.TopIndex = lstscanlist.Items.Count - 1;
+                        labscancount.Text = "扫描页面总数：" + lstscanlist.Items.Count.ToString();
+                    }, null);
                     flag = GetPage(myUrl, chkArr[i]);//传递显示用的,父级页面，位置  -传递检测用的，真实路径
                     if (flag == true)
                     {
@@ -275,10 +279,13 @@ namespace NewSetup {
                 //报错，写入错误列表
                 if (!ex.Message.Contains("正在中止线程"))
                 {
-                    lstresult.Items.Add("父级目录：" + fother.Split(',')[0].ToString());
-                    lstresult.Items.Add("位置：父级页面：" + fother.Split(',')[0].ToString() + "里面的：" + url.Split(',')[1].ToString());
-                    lstresult.Items.Add(url.Split(',')[0].ToString() + "[检测结果]" + ex.Message);
-                    lbErr.Text = "打不开页面总数：" + (lstresult.Items.Count / 3).ToString();
+                    ui.Send(state =>
+                    {
+                        lstresult.Items.Add("父级目录：" + fother.Split(',')[0].ToString());
+                        lstresult.Items.Add("位置：父级页面：" + fother.Split(',')[0].ToString() + "里面的：" + url.Split(',')[1].ToString());
+                        lstresult.Items.Add(url.Split(',')[0].ToString() + "[检测结果]" + ex.Message);
+                        lbErr.Text = "打不开页面总数：" + (lstresult.Items.Count / 3).ToString();
+                    }, null);
                 }
 
             }
@@ -362,7 +369,7 @@ namespace NewSetup {
             }
             var text = lstresult.SelectedItem.ToString();
             text = text.Substring(text.IndexOf("里面的：") + 4);
-            if (text.Contains("img"))
+            if (text.Contains("img") && GetHtmlImageUrlList(text).Length > 0)
             {
 
                 var image = GetHtmlImageUrlList(text);

@@ -124,7 +124,7 @@ namespace UiTests
             int port = ((IPEndPoint)site.LocalEndpoint).Port;
             Dictionary<string, string> pages = new Dictionary<string, string>
             {
-                { "/", "<a href=\"p1.html\">1</a><a href=\"p2.html\">2</a><a href=\"p3.html\">3</a><a href=\"p4.html\">4</a><a href=\"gone1.html\">x</a>" },
+                { "/", "<a href=\"p1.html\">1</a><a href=\"p2.html\">2</a><a href=\"p3.html\">3</a><a href=\"p4.html\">4</a><a href=\"gone1.html\">img</a>" },
                 { "/p1.html", "<a href=\"p2.html\">2</a>" },
                 { "/p2.html", "<a href=\"p3.html\">3</a>" },
                 { "/p3.html", "<a href=\"p4.html\">4</a>" },
@@ -157,13 +157,24 @@ namespace UiTests
             try
             {
                 CheckDieHref page = new CheckDieHref();
+                page.Show();
                 Field<TextBox>(page, "txtaddress").Text = "127.0.0.1:" + port;
                 Task scan = Task.Run(() => Call(page, "checkURL", new List<string> { "http://127.0.0.1:" + port }));
-                Assert.True(scan.Wait(30000));
-                string[] results = Field<ListBox>(page, "lstresult").Items.Cast<string>().ToArray();
+                for (int i = 0; i < 1500 && !scan.IsCompleted; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.True(scan.IsCompleted);
+                ListBox list = Field<ListBox>(page, "lstresult");
+                string[] results = list.Items.Cast<string>().ToArray();
                 Assert.Contains(results, r => r.StartsWith("http://127.0.0.1:" + port + "/gone1.html[检测结果]"));
                 Assert.Contains(results, r => r.StartsWith("http://127.0.0.1:" + port + "/gone2.html[检测结果]"));
                 Assert.Equal("打不开页面总数：2", Field<Label>(page, "lbErr").Text);
+                // A dead link whose text holds "img" but no image tag shows no picture.
+                list.SelectedItem = results.Single(r => r.EndsWith("里面的：img"));
+                Call(page, "lstresult_Click", list, EventArgs.Empty);
+                Assert.Null(Field<PictureBox>(page, "picimg").Image);
             }
             finally
             {
