@@ -70,7 +70,7 @@ namespace NewSetup
                 {
                     RegistryKey zkey = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\FileZilla Server", true);
                     string str = zkey.GetValue("ImagePath").ToString();
-                    str = str.Substring(0, str.LastIndexOf("\\")) + "\\FileZilla Server Interface.exe";
+                    str = (str.Substring(0, str.LastIndexOf("\\")) + "\\FileZilla Server Interface.exe").Replace("\"", "");
                     Process.Start(str);
                     PublicClass.setClick(2, 33);
                 }
