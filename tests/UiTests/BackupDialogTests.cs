@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -8,6 +9,7 @@ using BLL;
 using Common;
 using Model;
 using NewSetup;
+using NewSetup.websit;
 using Xunit;
 
 namespace UiTests
@@ -124,6 +126,30 @@ namespace UiTests
             Assert.Contains("\"C:\\mysql\\bin\\mysql\" -u\"root\" -p\"pw\" -P3306 \"db1\" < \"" + AppDomain.CurrentDomain.BaseDirectory + "Backup", File.ReadAllText(stub.CmdLog));
             Assert.Contains("db1-201601020304.sql\" 2>&1", File.ReadAllText(stub.CmdLog));
             Assert.Equal("还原失败，无法获取MySQL安装路径", new ImportOrExport("root", "pw", "db1", url, "db1-201601020304.zip", "").Import());
+        }
+
+        // 网站搬家's upload refused by the storage (a wrong key): its error shows, no completion message.
+        [Fact]
+        public void BackDataForm_RefusedUpload_ShowsNoCompletion()
+        {
+            string zip = Path.Combine(dir, "move.zip");
+            ZipClass.Zip(site1, zip);
+            BackDataForm form = new BackDataForm("0", "");
+            form.Show();
+            List<string> shown = new List<string>();
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToArray())
+                {
+                    shown.Add(box.Text);
+                    box.Close();
+                }
+            };
+            closer.Start();
+            Call(form, "uploadZip", zip, "move.zip", "网站搬家", "wrong-ak", "wrong-sk", "nobucket");
+            closer.Stop();
+            Assert.Equal(new[] { "温馨提示" }, shown);
         }
 
         [Fact]

@@ -644,8 +644,11 @@ namespace NewSetup.websit
                     param.set("folder", "/");
                 }
                 int result = Upload_Request(param.ToString(CloudUtil.URL_UPLOAD_FILE), fullPath, this.progressBar1);
-                lblSpeed.Text = " 操作已完成。";
-                MessageBox.Show("网站搬家数据已经备份操作已完成");
+                if (result == 0)
+                {
+                    lblSpeed.Text = " 操作已完成。";
+                    MessageBox.Show("网站搬家数据已经备份操作已完成");
+                }
 
             }
             catch (Exception ex)
