@@ -149,6 +149,7 @@ namespace UiTests
             closer.Start();
             Call(form, "uploadZip", zip, "move.zip", "网站搬家", "wrong-ak", "wrong-sk", "nobucket");
             closer.Stop();
+            form.Close();
             Assert.Equal(new[] { "温馨提示" }, shown);
         }
 

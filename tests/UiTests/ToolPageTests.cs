@@ -154,9 +154,9 @@ namespace UiTests
                     // The listener was stopped.
                 }
             }) { IsBackground = true }.Start();
+            CheckDieHref page = new CheckDieHref();
             try
             {
-                CheckDieHref page = new CheckDieHref();
                 page.Show();
                 Field<TextBox>(page, "txtaddress").Text = "127.0.0.1:" + port;
                 Task scan = Task.Run(() => Call(page, "checkURL", new List<string> { "http://127.0.0.1:" + port }));
@@ -178,6 +178,7 @@ namespace UiTests
             }
             finally
             {
+                page.Close();
                 site.Stop();
             }
         }
