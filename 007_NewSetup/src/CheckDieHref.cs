@@ -369,10 +369,10 @@ namespace NewSetup {
             }
             var text = lstresult.SelectedItem.ToString();
             text = text.Substring(text.IndexOf("里面的：") + 4);
-            if (text.Contains("img") && GetHtmlImageUrlList(text).Length > 0)
+            var image = GetHtmlImageUrlList(text);
+            if (text.Contains("img") && image.Length > 0)
             {
 
-                var image = GetHtmlImageUrlList(text);
                 if (image[0].Contains("http://") || image[0].Contains("https://"))
                 {
                     picimg.Image = new Bitmap(WebRequest.Create(image[0]).GetResponse().GetResponseStream());
